@@ -1,0 +1,101 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+namespace Zennonia.FlowSshNet
+{
+public delegate void ExitStatusEventHandler(object arg1, ExitStatus arg2);
+public delegate void ExitSignalEventHandler(object arg1, ExitSignal arg2);
+public delegate void ChannelCloseEventHandler(object arg1);
+public partial class ClientSessionChannel: MainBase, IDisposable
+{
+public event ExitStatusEventHandler OnExitStatus;
+#pragma warning disable 169
+protected void raise_OnExitStatus(object value0, ExitStatus value1)
+{
+	var handler = OnExitStatus;
+	if(handler!=null)
+		handler(value0, value1);
+}
+#pragma warning restore 169
+public event ExitSignalEventHandler OnExitSignal;
+#pragma warning disable 169
+protected void raise_OnExitSignal(object value0, ExitSignal value1)
+{
+	var handler = OnExitSignal;
+	if(handler!=null)
+		handler(value0, value1);
+}
+#pragma warning restore 169
+public event ChannelCloseEventHandler OnChannelClose;
+#pragma warning disable 169
+protected void raise_OnChannelClose(object value0)
+{
+	var handler = OnChannelClose;
+	if(handler!=null)
+		handler(value0);
+}
+#pragma warning restore 169
+unsafe private ClientSessionChannelCpp* m_flowSshCpp;
+ClientBase m_client;
+public void Receive(ReceiveHandler receive)
+{
+	this.Receive(32768u, receive);
+}
+public void Send(byte[] data, [MarshalAs(UnmanagedType.U1)]bool eof, ProgressHandler progress)
+{
+	int length = 0;
+	if(data!=null)
+		length = data.Length;
+	this.Send(data, 0, length, eof, progress);
+}
+internal void Raise_OnExitStatus(ExitStatus status)
+{
+	try
+	{
+		raise_OnExitStatus(this, status);
+	}
+	catch(Exception ex)
+	{
+		SshNet.Raise_OnExceptionInEvent(this, false, ex);
+	}
+}
+internal void Raise_OnExitSignal(ExitSignal signal)
+{
+	try
+	{
+		raise_OnExitSignal(this, signal);
+	}
+	catch(Exception ex)
+	{
+		SshNet.Raise_OnExceptionInEvent(this, false, ex);
+	}
+}
+internal void Raise_OnChannelClose()
+{
+	try
+	{
+		raise_OnChannelClose(this);
+	}
+	catch(Exception ex)
+	{
+		SshNet.Raise_OnExceptionInEvent(this, false, ex);
+	}
+}
+[HandleProcessCorruptedStateExceptions]
+protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
+{
+	if(disposing)
+		DisposeLogic();
+	else
+	{
+		try { DisposeSafecriticalLogic(); }
+		finally { base.Finalize(); }
+	}
+}
+public void Dispose()
+{
+	Dispose(true);
+	GC.SuppressFinalize(this);
+}
+}//ClientSessionChannel
+}//Zennonia.FlowSshNet

@@ -1,0 +1,612 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Zennonia.FlowSshNet
+{
+	using nativeint = IntPtr;
+	#if !NO_UNSAFE
+	using _bvnroot_char_t = System.Char;
+	#endif
+
+	/// <summary>Base FlowSSH client class to be used when advanced control is needed.</summary>
+	public partial class ClientBase : MainBase, IDisposable
+	{
+		private SshVersionEventHandler m_onSshVersion;
+			public event SshVersionEventHandler OnSshVersion
+			{
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				add { lock (this) m_onSshVersion = (SshVersionEventHandler)Delegate.Combine(m_onSshVersion, value); }
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				remove { lock (this) m_onSshVersion = (SshVersionEventHandler)Delegate.Remove(m_onSshVersion, value); }
+			}
+			[global::System.Runtime.CompilerServices.SpecialName]
+			protected void raise_OnSshVersion(object value0, string value1)
+			{
+				var hdlr = m_onSshVersion;
+				if (hdlr != null) hdlr(value0, value1);
+			}
+
+		private HostKeyEventHandler m_onHostKey;
+			public event HostKeyEventHandler OnHostKey
+			{
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				add { lock (this) m_onHostKey = (HostKeyEventHandler)Delegate.Combine(m_onHostKey, value); }
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				remove { lock (this) m_onHostKey = (HostKeyEventHandler)Delegate.Remove(m_onHostKey, value); }
+			}
+			[global::System.Runtime.CompilerServices.SpecialName][return: MarshalAs(UnmanagedType.U1)]
+			protected bool raise_OnHostKey(object value0, PublicKey value1)
+			{
+				var hdlr = m_onHostKey;
+				if (hdlr != null) return hdlr(value0, value1);
+				return false;
+			}
+
+		private KexDoneEventHandler m_onKexDone;
+			public event KexDoneEventHandler OnKexDone
+			{
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				add { lock (this) m_onKexDone = (KexDoneEventHandler)Delegate.Combine(m_onKexDone, value); }
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				remove { lock (this) m_onKexDone = (KexDoneEventHandler)Delegate.Remove(m_onKexDone, value); }
+			}
+			[global::System.Runtime.CompilerServices.SpecialName]
+			protected void raise_OnKexDone(object value0, ulong value1, [MarshalAs(UnmanagedType.U1)] bool value2, string value3, string value4, string value5, string value6)
+			{
+				var hdlr = m_onKexDone;
+				if (hdlr != null) hdlr(value0, value1, value2, value3, value4, value5, value6);
+			}
+
+		private FurtherAuthEventHandler m_onFurtherAuth;
+			public event FurtherAuthEventHandler OnFurtherAuth
+			{
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				add { lock (this) m_onFurtherAuth = (FurtherAuthEventHandler)Delegate.Combine(m_onFurtherAuth, value); }
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				remove { lock (this) m_onFurtherAuth = (FurtherAuthEventHandler)Delegate.Remove(m_onFurtherAuth, value); }
+			}
+			[global::System.Runtime.CompilerServices.SpecialName][return: MarshalAs(UnmanagedType.U1)]
+			protected bool raise_OnFurtherAuth(object value0, FurtherAuth value1)
+			{
+				var hdlr = m_onFurtherAuth;
+				if (hdlr != null) return hdlr(value0, value1);
+				return false;
+			}
+
+		private PasswordChangeEventHandler m_onPasswordChange;
+			public event PasswordChangeEventHandler OnPasswordChange
+			{
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				add { lock (this) m_onPasswordChange = (PasswordChangeEventHandler)Delegate.Combine(m_onPasswordChange, value); }
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				remove { lock (this) m_onPasswordChange = (PasswordChangeEventHandler)Delegate.Remove(m_onPasswordChange, value); }
+			}
+			[global::System.Runtime.CompilerServices.SpecialName][return: MarshalAs(UnmanagedType.U1)]
+			protected bool raise_OnPasswordChange(object value0, PasswordChange value1)
+			{
+				var hdlr = m_onPasswordChange;
+				if (hdlr != null) return hdlr(value0, value1);
+				return false;
+			}
+
+		private BannerEventHandler m_onBanner;
+			public event BannerEventHandler OnBanner
+			{
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				add { lock (this) m_onBanner = (BannerEventHandler)Delegate.Combine(m_onBanner, value); }
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				remove { lock (this) m_onBanner = (BannerEventHandler)Delegate.Remove(m_onBanner, value); }
+			}
+			[global::System.Runtime.CompilerServices.SpecialName]
+			protected void raise_OnBanner(object value0, string value1)
+			{
+				var hdlr = m_onBanner;
+				if (hdlr != null) hdlr(value0, value1);
+			}
+
+		private SessionIdReplyEventHandler m_onSessionIdReply;
+			public event SessionIdReplyEventHandler OnSessionIdReply
+			{
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				add { lock (this) m_onSessionIdReply = (SessionIdReplyEventHandler)Delegate.Combine(m_onSessionIdReply, value); }
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				remove { lock (this) m_onSessionIdReply = (SessionIdReplyEventHandler)Delegate.Remove(m_onSessionIdReply, value); }
+			}
+			[global::System.Runtime.CompilerServices.SpecialName]
+			protected void raise_OnSessionIdReply(object value0, uint value1)
+			{
+				var hdlr = m_onSessionIdReply;
+				if (hdlr != null) hdlr(value0, value1);
+			}
+
+		private HostKeySyncEventHandler m_onHostKeySync;
+			public event HostKeySyncEventHandler OnHostKeySync
+			{
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				add { lock (this) m_onHostKeySync = (HostKeySyncEventHandler)Delegate.Combine(m_onHostKeySync, value); }
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				remove { lock (this) m_onHostKeySync = (HostKeySyncEventHandler)Delegate.Remove(m_onHostKeySync, value); }
+			}
+			[global::System.Runtime.CompilerServices.SpecialName][return: MarshalAs(UnmanagedType.U1)]
+			protected bool raise_OnHostKeySync(object value0, PublicKey value1, [MarshalAs(UnmanagedType.U1)] bool value2)
+			{
+				var hdlr = m_onHostKeySync;
+				if (hdlr != null) return hdlr(value0, value1, value2);
+				return false;
+			}
+
+		private ForwardingLogHandler m_onForwardingLog;
+			public event ForwardingLogHandler OnForwardingLog
+			{
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				add { lock (this) m_onForwardingLog = (ForwardingLogHandler)Delegate.Combine(m_onForwardingLog, value); }
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				remove { lock (this) m_onForwardingLog = (ForwardingLogHandler)Delegate.Remove(m_onForwardingLog, value); }
+			}
+			[global::System.Runtime.CompilerServices.SpecialName]
+			protected void raise_OnForwardingLog(object value0, ForwardingLog value1)
+			{
+				var hdlr = m_onForwardingLog;
+				if (hdlr != null) hdlr(value0, value1);
+			}
+
+		private DisconnectEventHandler m_onDisconnect;
+			public event DisconnectEventHandler OnDisconnect
+			{
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				add { lock (this) m_onDisconnect = (DisconnectEventHandler)Delegate.Combine(m_onDisconnect, value); }
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				remove { lock (this) m_onDisconnect = (DisconnectEventHandler)Delegate.Remove(m_onDisconnect, value); }
+			}
+			[global::System.Runtime.CompilerServices.SpecialName]
+			protected void raise_OnDisconnect(object value0, DisconnectReason value1, string value2)
+			{
+				var hdlr = m_onDisconnect;
+				if (hdlr != null) hdlr(value0, value1, value2);
+			}
+
+		internal void Raise_OnSshVersion(string version)
+		{
+			try { raise_OnSshVersion(this, version); }
+			catch (Exception XXe3) { SshNet.Raise_OnExceptionInEvent(this, false, XXe3); }
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal bool Raise_OnHostKey(PublicKey publicKey)
+		{
+			try { return raise_OnHostKey(this, publicKey); }
+			catch (Exception XXe4) { SshNet.Raise_OnExceptionInEvent(this, false, XXe4); return false; }
+		}
+
+		internal void Raise_OnKexDone(ulong kexNr, [MarshalAs(UnmanagedType.U1)] bool incoming, string kexAlg, string encAlg, string macAlg, string cmprAlg)
+		{
+			try { raise_OnKexDone(this, kexNr, incoming, kexAlg, encAlg, macAlg, cmprAlg); }
+			catch (Exception XXe5) { SshNet.Raise_OnExceptionInEvent(this, false, XXe5); }
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal bool Raise_OnFurtherAuth(FurtherAuth furtherAuth)
+		{ try {
+			try { return raise_OnFurtherAuth(this, furtherAuth); }
+			catch (Exception XXe6) { SshNet.Raise_OnExceptionInEvent(this, false, XXe6); }
+			return false; } finally { furtherAuth.ResetFlowSshCpp(); } }
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal bool Raise_OnPasswordChange(PasswordChange passwordChange)
+		{ try {
+			try { return raise_OnPasswordChange(this, passwordChange); }
+			catch (Exception XXe8) { SshNet.Raise_OnExceptionInEvent(this, false, XXe8); }
+			return false; } finally { passwordChange.ResetFlowSshCpp(); } }
+
+		internal void Raise_OnBanner(string banner)
+		{
+			try { raise_OnBanner(this, banner); }
+			catch (Exception XXe9) { SshNet.Raise_OnExceptionInEvent(this, false, XXe9); }
+		}
+
+		internal void Raise_OnSessionIdReply(uint code)
+		{
+			try { raise_OnSessionIdReply(this, code); }
+			catch (Exception XXe10) { SshNet.Raise_OnExceptionInEvent(this, false, XXe10); }
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		internal bool Raise_OnHostKeySync(PublicKey publicKey, [MarshalAs(UnmanagedType.U1)] bool keyVerified)
+		{
+			try { return raise_OnHostKeySync(this, publicKey, keyVerified); }
+			catch (Exception XXe11) { SshNet.Raise_OnExceptionInEvent(this, false, XXe11); return false; }
+		}
+
+		internal void Raise_OnForwardingLog(ForwardingLog log)
+		{
+			try { raise_OnForwardingLog(this, log); }
+			catch (Exception XXe12) { SshNet.Raise_OnExceptionInEvent(this, false, XXe12); }
+		}
+
+		internal void Raise_OnDisconnect(DisconnectReason reason, string desc)
+		{
+			try { raise_OnDisconnect(this, reason, desc); }
+			catch (Exception XXe13) { SshNet.Raise_OnExceptionInEvent(this, false, XXe13); }
+		}
+
+		#if !NO_UNSAFE
+		private unsafe ClientCpp* m_flowSshCpp;
+		#endif
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual unsafe
+		void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				this_DisposableDestructor();
+			}
+			else
+			{
+				this_Finalize_trampoline();
+			}
+		}
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+		~ClientBase()
+		{
+			Dispose(false);
+		}
+	}
+
+	/// <summary>Class for basic usage of FlowSSH. Derive from this class to specify simple handling of callback events.</summary>
+	public class Client : ClientBase
+	{
+		/// <summary>Client constructor.</summary>
+		public Client()
+		{
+			try
+			{
+				OnSshVersion += new SshVersionEventHandler(BuiltIn_OnSshVersion);
+				OnHostKey += new HostKeyEventHandler(BuiltIn_OnHostKey);
+				OnKexDone += new KexDoneEventHandler(BuiltIn_OnKexDone);
+				OnFurtherAuth += new FurtherAuthEventHandler(BuiltIn_OnFurtherAuth);
+				OnPasswordChange += new PasswordChangeEventHandler(BuiltIn_OnPasswordChange);
+				OnBanner += new BannerEventHandler(BuiltIn_OnBanner);
+				OnSessionIdReply += new SessionIdReplyEventHandler(BuiltIn_OnSessionIdReply);
+				OnForwardingLog += new ForwardingLogHandler(BuiltIn_OnForwardingLog);
+				OnDisconnect += new DisconnectEventHandler(BuiltIn_OnDisconnect);
+			}
+			catch
+			{
+				Dispose(true);
+				throw;
+			}
+		}
+
+		/// <summary>Called when client receives SSH version from the server.</summary>
+		/// <param name="sender">The sender client.</param>
+		/// <param name="version">Server version string.</param>
+		private void BuiltIn_OnSshVersion(object sender, string version)
+		{
+			Console.WriteLine("Server version string: {0}", version);
+		}
+
+		/// <summary>Called when client receives host key from the server.</summary>
+		/// <param name="sender">The sender client.</param>
+		/// <param name="publicKey">The host key.</param>
+		/// <returns><c>true</c> if the host key matches an accepted key or fingerprint, <c>false</c> otherwise.</returns>
+		[return: MarshalAs(UnmanagedType.U1)]
+		private bool BuiltIn_OnHostKey(object sender, PublicKey publicKey)
+		{
+			m_serverHostKey = publicKey;
+
+			var pub_DotNet = m_acceptHostKeys_keys;
+			if (pub_DotNet != null)
+			foreach (var key in pub_DotNet)
+			{
+				if (publicKey.IsEqual(key)) return true;
+			}
+
+			var hstFingerBB_DotNet = m_acceptHostKeys_bb;
+			if (hstFingerBB_DotNet != null)
+			foreach (var key in hstFingerBB_DotNet)
+			{
+				if (publicKey.GetBubbleBabble().Equals(key, StringComparison.InvariantCultureIgnoreCase)) return true;
+			}
+
+			var hstFingerMD5_DotNet = m_acceptHostKeys_md5;
+			if (hstFingerMD5_DotNet != null)
+			foreach (var key in hstFingerMD5_DotNet)
+			{
+				if (publicKey.GetMd5().Equals(key, StringComparison.InvariantCultureIgnoreCase)) return true;
+			}
+
+			var hstFingerSHA256_DotNet = m_acceptHostKeys_sha256;
+			if (hstFingerSHA256_DotNet != null)
+			foreach (var key in hstFingerSHA256_DotNet)
+			{
+				if (publicKey.GetSha256().Equals(key, StringComparison.InvariantCulture)) return true;
+			}
+			return false;
+		}
+
+		private List<PublicKey> m_acceptHostKeys_keys;
+		private List<string> m_acceptHostKeys_bb;
+		private List<string> m_acceptHostKeys_md5;
+		private List<string> m_acceptHostKeys_sha256;
+		private PublicKey m_serverHostKey;
+
+		/// <summary>Called when client receives notification about completed key exchange (with server).</summary>
+		/// <param name="sender">The sender client.</param>
+		/// <param name="kexNr">Number of the key exchange.</param>
+		/// <param name="incoming"><c>true</c> for the incoming direction, <c>false</c> for outgoing.</param>
+		/// <param name="kexAlg">Key exchange algorithm.</param>
+		/// <param name="encAlg">Encryption algorithm.</param>
+		/// <param name="macAlg">Integrity (MAC) algorithm.</param>
+		/// <param name="cmprAlg">Compression algorithm.</param>
+		private
+		void BuiltIn_OnKexDone(object sender,
+								 ulong kexNr, [MarshalAs(UnmanagedType.U1)] bool incoming,
+								 string kexAlg, string encAlg, string macAlg, string cmprAlg)
+		{
+			var dir = incoming ? "incoming" : "outgoing";
+			Console.WriteLine("Key exchange {0} done ({1}), key exchange: {2}, encryption: {3}, integrity: {4}, compression: {5}", kexNr, dir, kexAlg, encAlg, macAlg, cmprAlg);
+		}
+		/// <summary> Called when the server rejects authentication or reports partial success.
+		/// </summary>
+		/// <param name="sender">The sender client.</param>
+		/// <param name="furtherAuth">Further authentication parameters.</param>
+		/// <returns>Whether to continue authentication.</returns>
+		[return: MarshalAs(UnmanagedType.U1)]
+		private
+		bool BuiltIn_OnFurtherAuth(object sender, FurtherAuth furtherAuth)
+		{
+			var success = furtherAuth.HavePartialSuccess() ? " succeeded partially" : " failed";
+			string password_DotNet = null;
+			if (furtherAuth.IsPasswordRemaining()) password_DotNet = "; could continue with 'password'";
+			string publickey_DotNet = null;
+			if (furtherAuth.IsPublicKeyRemaining()) publickey_DotNet = "; could continue with 'publickey'";
+			Console.WriteLine("Authentication {0}{1}{2}", success, password_DotNet, publickey_DotNet);
+			return false;
+		}
+		/// <summary>Called when the server requests a password change.</summary>
+		/// <param name="sender">The sender client.</param>
+		/// <param name="passwordChange">Password change object.</param>
+		/// <returns><c>true</c> to continue, <c>false</c> not to.</returns>
+		[return: MarshalAs(UnmanagedType.U1)]
+		private
+		bool BuiltIn_OnPasswordChange(object sender, PasswordChange passwordChange)
+		{
+			Console.WriteLine("Password change requested by server, but not supported by this client.");
+			return false;
+		}
+		/// <summary>Called when client receives the server's authentication banner.</summary>
+		/// <param name="sender">The sender client.</param>
+		/// <param name="banner">Server's banner.</param>
+		private
+		void BuiltIn_OnBanner(object sender, string banner)
+		{
+			Console.WriteLine("----- Server Authentication Banner -----");
+			Console.Write(banner);
+			Console.WriteLine("----- End of Banner -----");
+		}
+		/// <summary>Called after server responds to a client-session-id request.</summary>
+		/// <param name="sender">The sender client.</param>
+		/// <param name="code">Server reply code.</param>
+		private
+		void BuiltIn_OnSessionIdReply(object sender, uint code)
+		{
+			switch (code)
+			{
+				case 0: Console.WriteLine("The server accepted our client-session-id request without disclosing further information."); break;
+				case 1: Console.WriteLine("The server accepted our client-session-id request without taking further actions."); break;
+				case 2: Console.WriteLine("The server disconnected one or more other connections logged into the same account with a matching client session ID."); break;
+				case 3: Console.WriteLine("The server has begun disconnecting one or more other connections logged into the same account with a matching client session ID."); break;
+				default: Console.WriteLine("The server responded to our client-session-id request with reply code {0}.", code); break;
+			}
+		}
+		/// <summary>Called when client receives host key sync information from the server.</summary>
+		/// <param name="sender">The sender client.</param>
+		/// <param name="publicKey">Public host key.</param>
+		/// <param name="keyVerified">Whether the host key has been verified.</param>
+		/// <returns><c>true</c> to store the given host key, <c>false</c> not to</returns>
+		[return: MarshalAs(UnmanagedType.U1)]
+		private
+		bool BuiltIn_OnHostKeySync(object sender, PublicKey publicKey, [MarshalAs(UnmanagedType.U1)] bool keyVerified)
+		{
+			return false;
+		}
+		/// <summary>Called when client receives log message regarding managed forwarding activity.</summary>
+		/// <param name="sender">The sender client.</param>
+		/// <param name="log">Managed forwarding log event</param>
+		private
+		void BuiltIn_OnForwardingLog(object sender, ForwardingLog log)
+		{
+		}
+		/// <summary>Called when the connection is disconnected.</summary>
+		/// <param name="sender">The sender client.</param>
+		/// <param name="reason">Disconnect reason.</param>
+		/// <param name="desc">Additional info.</param>
+		private
+		void BuiltIn_OnDisconnect(object sender, DisconnectReason reason, string desc)
+		{
+			Console.WriteLine("The connection has been disconnected for the following reason:");
+			Console.WriteLine("{0}, {1}", reason, desc);
+		}
+
+	}
+
+	/// <summary>Abstract class, base class for ReceiveHandler.</summary>
+	public abstract class ReceiveHandlerBase : WaitImpl
+	{
+		private StartEventHandler m_onStart;
+		private DoneEventHandler m_onDone;
+		private MainBase m_mainObj;
+
+			/// <summary>Raised when receiving has started.</summary>
+			public event StartEventHandler OnStart
+			{
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				add { lock (this) m_onStart = (StartEventHandler)Delegate.Combine(m_onStart, value); }
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				remove { lock (this) m_onStart = (StartEventHandler)Delegate.Remove(m_onStart, value); }
+			}
+			[global::System.Runtime.CompilerServices.SpecialName]
+			protected void raise_OnStart(object value0)
+			{
+				var hdlr = m_onStart;
+				if (hdlr != null) hdlr(value0);
+			}
+
+			/// <summary>Raised when receiving is done.</summary>
+			public event DoneEventHandler OnDone
+			{
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				add { lock (this) m_onDone = (DoneEventHandler)Delegate.Combine(m_onDone, value); }
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				remove { lock (this) m_onDone = (DoneEventHandler)Delegate.Remove(m_onDone, value); }
+			}
+			[global::System.Runtime.CompilerServices.SpecialName]
+			protected void raise_OnDone(object value0)
+			{
+				var hdlr = m_onDone;
+				if (hdlr != null) hdlr(value0);
+			}
+
+		internal static void S_TryLock(ReceiveHandler obj)
+		{
+			if (obj != null) obj.Start();
+		}
+		internal static void S_OnStart(ReceiveHandler obj, MainBase mainObj)
+		{
+			if (obj != null) obj.Base_Raise_OnStart(mainObj);
+		}
+		internal void Base_Raise_OnStart(MainBase mainObj)
+		{
+			m_mainObj = mainObj;
+			try { raise_OnStart(this); }
+			catch (Exception XXe0) { SshNet.Raise_OnExceptionInEvent(this, false, XXe0); }
+		}
+		public ReceiveHandlerBase()
+		{
+		}
+		internal void Base_Raise_OnDone()
+		{
+			var mainObj = m_mainObj;
+			m_mainObj = null;
+			Done();
+			try { raise_OnDone(this); }
+			catch (Exception XXe0) { SshNet.Raise_OnExceptionInEvent(this, false, XXe0); }
+			GC.KeepAlive(mainObj);
+		}
+	}
+	
+	/// <summary>
+	/// Handle to receive data from the called process.
+	///
+	/// SYNOPSIS
+	///
+	/// STDOUT and STDERR will be output through the OnReceive callback function.
+	/// </summary>
+	public partial class ReceiveHandler : ReceiveHandlerBase, IDisposable
+	{
+		private ReceiveEventHandler m_onReceive;
+		/// <summary>Data arrives on STDOUT or STDERR.</summary>
+		public event ReceiveEventHandler OnReceive
+		{
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			add { lock (this) m_onReceive = (ReceiveEventHandler)Delegate.Combine(m_onReceive, value); }
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove { lock (this) m_onReceive = (ReceiveEventHandler)Delegate.Remove(m_onReceive, value); }
+		}
+		[global::System.Runtime.CompilerServices.SpecialName]
+		protected void raise_OnReceive(object value0, [MarshalAs(UnmanagedType.U1)] bool value1, byte[] value2, [MarshalAs(UnmanagedType.U1)] bool value3)
+		{
+			var hdlr = m_onReceive;
+			if (hdlr != null) hdlr(value0, value1, value2, value3);
+		}
+
+		private ReceiveErrorEventHandler m_onError;
+			/// <summary>Data could not be received from STDOUT or STDERR.</summary>
+			public event ReceiveErrorEventHandler OnError
+			{
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				add { lock (this) m_onError = (ReceiveErrorEventHandler)Delegate.Combine(m_onError, value); }
+				[MethodImpl(MethodImplOptions.Synchronized)]
+				remove { lock (this) m_onError = (ReceiveErrorEventHandler)Delegate.Remove(m_onError, value); }
+			}
+			[global::System.Runtime.CompilerServices.SpecialName]
+			protected void raise_OnError(object value0)
+			{
+				var hdlr = m_onError;
+				if (hdlr != null) hdlr(value0);
+			}
+
+		internal void Raise_OnReceive([MarshalAs(UnmanagedType.U1)] bool stdErr, byte[] data, [MarshalAs(UnmanagedType.U1)] bool eof)
+		{
+			try { raise_OnReceive(this, stdErr, data, eof); }
+			catch (Exception XXe1) { SshNet.Raise_OnExceptionInEvent(this, false, XXe1); }
+		}
+
+		internal void Raise_OnError()
+		{
+			try { raise_OnError(this); }
+			catch (Exception XXe2) { SshNet.Raise_OnExceptionInEvent(this, false, XXe2); }
+		}
+
+		#if !NO_UNSAFE
+		private unsafe ReceiveHandlerCpp* m_flowSshCpp;
+		#endif
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual unsafe
+		void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				this_DisposableDestructor();
+			}
+			else
+			{
+				this_Finalize_trampoline();
+			}
+		}
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+		~ReceiveHandler()
+		{
+			Dispose(false);
+		}
+	}
+	/// <summary>Exit status code of a remote process.</summary>
+	public sealed class ExitStatus
+	{
+		public uint Code;
+		#if !NO_UNSAFE
+		internal unsafe ExitStatus(_FlowSshC_ExitStatus* x)
+		{
+			Code = *(uint*)x;
+		}
+		#endif
+	}
+	/// <summary>Exit signal details of a remote process.</summary>
+	public sealed class ExitSignal
+	{
+		public string Name;
+		public bool CoreDumped;
+		public string ErrMsg;
+		#if !NO_UNSAFE
+		internal unsafe ExitSignal(FlowSshCpp.ClientSessionChannel.ExitSignal* x)
+		{
+			Name = Helper.WStrToNetStr((std.cc*)x);
+			CoreDumped = *((byte*)x + 24) != 0;
+			ErrMsg = Helper.WStrToNetStr((std.cc*)((byte*)x + 28));
+		}
+		#endif
+	}
+}

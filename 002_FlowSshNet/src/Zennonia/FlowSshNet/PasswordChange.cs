@@ -1,0 +1,24 @@
+using FlowSshCpp;
+using std;
+using System.Runtime.ExceptionServices;
+
+
+
+namespace Zennonia.FlowSshNet
+{
+	/// <summary>
+	/// Further authentication challenge for password change.
+	/// </summary>
+
+	public sealed class PasswordChange
+	{
+
+		private volatile unsafe FlowSshCpp.Client.PasswordChange* m_flowSshCpp;
+
+
+		internal unsafe PasswordChange(FlowSshCpp.Client.PasswordChange* flowCpp)
+		{
+			m_flowSshCpp = flowCpp;
+		}
+	}
+}

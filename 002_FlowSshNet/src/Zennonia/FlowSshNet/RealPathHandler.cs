@@ -1,0 +1,68 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+namespace Zennonia.FlowSshNet
+{
+public delegate void RealPathEventHandler(object arg1, String arg2);
+public delegate void SftpErrorEventHandler(object arg1, SftpErr arg2);
+public partial class RealPathHandler: RealPathHandlerBase, IDisposable
+{
+public event RealPathEventHandler OnRealPath;
+#pragma warning disable 169
+protected void raise_OnRealPath(object value0, String value1)
+{
+	var handler = OnRealPath;
+	if(handler!=null)
+		handler(value0, value1);
+}
+#pragma warning restore 169
+public event SftpErrorEventHandler OnError;
+#pragma warning disable 169
+protected void raise_OnError(object value0, SftpErr value1)
+{
+	var handler = OnError;
+	if(handler!=null)
+		handler(value0, value1);
+}
+#pragma warning restore 169
+unsafe private RealPathHandlerCpp* m_flowSshCpp;
+internal void Raise_OnRealPath(string realPath)
+{
+	try
+	{
+		raise_OnRealPath(this, realPath);
+	}
+	catch(Exception ex)
+	{
+		SshNet.Raise_OnExceptionInEvent(this, false, ex);
+	}
+}
+internal void Raise_OnError(SftpErr error)
+{
+	try
+	{
+		raise_OnError(this, error);
+	}
+	catch(Exception ex)
+	{
+		SshNet.Raise_OnExceptionInEvent(this, false, ex);
+	}
+}
+[HandleProcessCorruptedStateExceptions]
+protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
+{
+	if(disposing)
+		DisposeLogic();
+	else
+	{
+		try { DisposeSafecriticalLogic(); }
+		finally { base.Finalize(); }
+	}
+}
+public void Dispose()
+{
+	Dispose(true);
+	GC.SuppressFinalize(this);
+}
+}//RealPathHandler
+}//Zennonia.FlowSshNet

@@ -1,0 +1,67 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+namespace Zennonia.FlowSshNet
+{
+public delegate void StatEventHandler(object arg1, FileAttrs arg2);
+public partial class StatHandler: StatHandlerBase, IDisposable
+{
+public event StatEventHandler OnStat;
+#pragma warning disable 169
+protected void raise_OnStat(object value0, FileAttrs value1)
+{
+	var handler = OnStat;
+	if(handler!=null)
+		handler(value0, value1);
+}
+#pragma warning restore 169
+public event SftpErrorEventHandler OnError;
+#pragma warning disable 169
+protected void raise_OnError(object value0, SftpErr value1)
+{
+	var handler = OnError;
+	if(handler!=null)
+		handler(value0, value1);
+}
+#pragma warning restore 169
+unsafe private StatHandlerCpp* m_flowSshCpp;
+internal void Raise_OnStat(FileAttrs fileAttrs)
+{
+	try
+	{
+		raise_OnStat(this, fileAttrs);
+	}
+	catch(Exception ex)
+	{
+		SshNet.Raise_OnExceptionInEvent(this, false, ex);
+	}
+}
+internal void Raise_OnError(SftpErr error)
+{
+	try
+	{
+		raise_OnError(this, error);
+	}
+	catch(Exception ex)
+	{
+		SshNet.Raise_OnExceptionInEvent(this, false, ex);
+	}
+}
+[HandleProcessCorruptedStateExceptions]
+protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
+{
+	if(disposing)
+		DisposeLogic();
+	else
+	{
+		try { DisposeSafecriticalLogic(); }
+		finally { base.Finalize(); }
+	}
+}
+public void Dispose()
+{
+	Dispose(true);
+	GC.SuppressFinalize(this);
+}
+}//StatHandler
+}//Zennonia.FlowSshNet
