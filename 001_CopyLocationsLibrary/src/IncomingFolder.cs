@@ -98,5 +98,15 @@ namespace CopyLocationsLibrary
                 this["regexFilter"] = value;
             }
         }
+
+        protected override void DeserializeElement(System.Xml.XmlReader reader, bool serializeCollectionKey)
+        {
+            // A remove entry names only the key.
+            if (!serializeCollectionKey)
+            {
+                RequiredAttributes.Check(this, reader);
+            }
+            base.DeserializeElement(reader, serializeCollectionKey);
+        }
     }
 }

@@ -100,5 +100,15 @@ namespace CopyLocationsLibrary
                 this["transportType"] = value;
             }
         }
+
+        protected override void DeserializeElement(System.Xml.XmlReader reader, bool serializeCollectionKey)
+        {
+            // A remove entry names only the key.
+            if (!serializeCollectionKey)
+            {
+                RequiredAttributes.Check(this, reader);
+            }
+            base.DeserializeElement(reader, serializeCollectionKey);
+        }
     }
 }

@@ -30,7 +30,7 @@ namespace ZenveZo
 
             LogFileOut = logFile;
 
-            sSourceFile = sourceFolder + "\\" + filename;
+            sSourceFile = Path.Combine(sourceFolder, filename);
 
             if (!File.Exists(sSourceFile))
             {
@@ -141,7 +141,7 @@ namespace ZenveZo
                 if (sPrefix == "")
                     sPrefix = RemoveInvalidFileNameChars(PayerId) + "-";
 
-                CreateFile(targetFolder + "\\" + ProviderName + "-" + RemoveInvalidFileNameChars(CheckDate) + "-" + RemoveInvalidFileNameChars(CheckNumber) + "_@@", sHeader + sEOB + sTrailer, sPrefix);
+                CreateFile(Path.Combine(targetFolder, ProviderName + "-" + RemoveInvalidFileNameChars(CheckDate) + "-" + RemoveInvalidFileNameChars(CheckNumber) + "_@@"), sHeader + sEOB + sTrailer, sPrefix);
 
                 // get index of next ST
                 pos = GetNextSTIndex(sData,0);
@@ -152,8 +152,8 @@ namespace ZenveZo
 
             try
             {
-                System.IO.File.Copy(sourceFolder + "\\" + filename, processedFolder + "\\" + filename, true);
-                System.IO.File.Delete(sourceFolder + "\\" + filename);
+                System.IO.File.Copy(Path.Combine(sourceFolder, filename), Path.Combine(processedFolder, filename), true);
+                System.IO.File.Delete(Path.Combine(sourceFolder, filename));
             }
             catch (System.IO.IOException ex)
             {
@@ -319,7 +319,7 @@ namespace ZenveZo
             filename += ".txt";
 
             // insert "prefix" in front of the filename
-            int pos = filename.LastIndexOf("\\");
+            int pos = filename.LastIndexOf(Path.DirectorySeparatorChar);
             filename = filename.Insert(pos + 1, prefix);
 
             if (bVerbose)
