@@ -351,10 +351,8 @@ namespace RalvaNix
             List<string> backupMessages = new List<string>();
             foreach (TransferEventArgs tranfer in transfers)
             {
-                // Keeps only the part after the last backslash; for example, C:\out\a.csv gives
-                // a.csv.
-                string[] fileNameParts = tranfer.FileName.Split('\\');
-                string backupFilename = fileNameParts[fileNameParts.Length - 1];
+                // Keeps only the file name; for example, C:\out\a.csv gives a.csv.
+                string backupFilename = Path.GetFileName(tranfer.FileName);
                 if (useUniqueBackupName)
                 {
                     // Without the timestamp, a file sent again under the same name would find its
@@ -363,7 +361,7 @@ namespace RalvaNix
                     backupFilename = GetUniqueFilename(backupFilename);
                 }
 
-                string newBackupFileName = backupFolder + "\\" + backupFilename;
+                string newBackupFileName = Path.Combine(backupFolder, backupFilename);
                 File.Move(tranfer.FileName, newBackupFileName);
                 backupMessages.Add(tranfer.FileName + " backed up to " + newBackupFileName);
             }
