@@ -5,6 +5,18 @@ using System.Runtime.InteropServices;
 namespace Zennonia.FlowSshNet
 {
 
+/// <summary>
+/// The SFTP file attributes that a FileAttrs holds.
+/// </summary>
+[Flags]
+public enum AttrFlags : uint
+{
+    Size = 0x1,
+    UidGid = 0x2,
+    AccessTime = 0x8,
+    ModifyTime = 0x20
+};
+
 public class ForwardingRule : ForwardingRuleRef
 {
     public string DestHost;
@@ -15,6 +27,57 @@ public sealed class ForwardingRuleExt : ForwardingRule
 {
     public String ConnectInterface;
 }
+
+public delegate void BannerEventHandler(Object sender, String banner);
+
+public delegate void DisconnectEventHandler(Object sender, DisconnectReason reason, String desc);
+
+/// <summary>
+/// Why a connection ended.
+/// </summary>
+public enum DisconnectReason : uint
+{
+    ConnectionLost = 2
+};
+
+public delegate void DoneEventHandler(Object sender);
+
+/// <summary>
+/// Whether the session asks the server for elevated rights.
+/// </summary>
+public enum Elevation : uint
+{
+    Default = 0
+};
+
+public delegate void ExceptionInEventEventHandler(Object sender, [MarshalAs (UnmanagedType.U1)] bool fatal, Exception e);
+
+/// <summary>
+/// The SFTP file types.
+/// </summary>
+public enum FileType : uint
+{
+    Regular = 1,
+    Directory = 2,
+    Symlink = 3,
+    Special = 4,
+    Unknown = 5,
+    Socket = 6,
+    CharDevice = 7,
+    BlockDevice = 8,
+    Fifo = 9
+};
+
+/// <summary>
+/// Uniquely identifies a failed port forwarding request; see ForwardingErr.
+/// </summary>
+public enum ForwardingErrCode : uint
+{
+};
+
+public delegate void ForwardingErrorEventHandler(Object sender, ForwardingErr error);
+
+public delegate void ForwardingLogHandler(Object sender, ForwardingLog log);
 
 public delegate void ForwardingSuccessEventHandler(Object sender, UInt32 listPort);
 

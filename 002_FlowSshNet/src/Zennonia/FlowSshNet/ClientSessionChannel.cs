@@ -48,6 +48,26 @@ public void Send(byte[] data, [MarshalAs(UnmanagedType.U1)]bool eof, ProgressHan
 		length = data.Length;
 	this.Send(data, 0, length, eof, progress);
 }
+/// <summary>
+/// Receives up to size bytes. Nothing in this library opens a session channel, so the handler
+/// reports that the channel is not open.
+/// </summary>
+public void Receive(uint size, ReceiveHandler receive)
+{
+	ReceiveHandlerBase.S_TryLock(receive);
+	receive.Raise_OnError();
+	receive.Base_Raise_OnDone();
+}
+/// <summary>
+/// Sends length bytes of data from offset. Nothing in this library opens a session channel, so
+/// the handler reports that the channel is not open.
+/// </summary>
+public void Send(byte[] data, int offset, int length, [MarshalAs(UnmanagedType.U1)]bool eof, ProgressHandler progress)
+{
+	progress.Start();
+	progress.Raise_OnError((uint)TransferOp.ChannelNotOpen, "The channel is not open.");
+	progress.Base_Raise_OnDone(false, (uint)TransferOp.ChannelNotOpen, "The channel is not open.");
+}
 internal void Raise_OnExitStatus(ExitStatus status)
 {
 	try
@@ -88,8 +108,7 @@ protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		DisposeLogic();
 	else
 	{
-		try { DisposeSafecriticalLogic(); }
-		finally { base.Finalize(); }
+		DisposeSafecriticalLogic();
 	}
 }
 public void Dispose()

@@ -20,5 +20,31 @@ namespace Zennonia.FlowSshNet
 		{
 			m_flowSshCpp = flowCpp;
 		}
+
+		/// <summary>
+		/// Whether the method just tried succeeded but the server asks for another one.
+		/// </summary>
+		public unsafe bool HavePartialSuccess()
+		{
+			return m_flowSshCpp->partialSuccess != 0;
+		}
+
+		public unsafe bool IsPasswordRemaining()
+		{
+			return m_flowSshCpp->passwordRemaining != 0;
+		}
+
+		public unsafe bool IsPublicKeyRemaining()
+		{
+			return m_flowSshCpp->publicKeyRemaining != 0;
+		}
+
+		/// <summary>
+		/// The native challenge lives only while the event is raised.
+		/// </summary>
+		internal unsafe void ResetFlowSshCpp()
+		{
+			m_flowSshCpp = null;
+		}
 	}
 }

@@ -44,6 +44,19 @@ namespace Zennonia.FlowSshNet
 
 
 
+		/// <summary>The public part of the keypair, in the SSH wire format.</summary>
+		internal byte[] m_publicKey;
+
+		internal Keypair(string alg, uint bitCount)
+		{
+			m_publicKey = FlowSshC.Keypair_CreateNew(alg, bitCount);
+		}
+
+		internal Keypair(byte[] data, string passphrase)
+		{
+			m_publicKey = FlowSshC.Keypair_CreateFromData(data, passphrase);
+		}
+
 		private void Dispose_KeypairOptional()
 		{
 			ReleaseKeypair();

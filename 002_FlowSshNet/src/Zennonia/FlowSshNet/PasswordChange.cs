@@ -20,5 +20,13 @@ namespace Zennonia.FlowSshNet
 		{
 			m_flowSshCpp = flowCpp;
 		}
+
+		/// <summary>
+		/// The native request lives only while the event is raised.
+		/// </summary>
+		internal unsafe void ResetFlowSshCpp()
+		{
+			m_flowSshCpp = null;
+		}
 	}
 }

@@ -27,6 +27,61 @@ namespace Zennonia.FlowSshNet
 
 
 
+		/// <summary>The key in the SSH wire format, which the fingerprints are taken of.</summary>
+		private byte[] m_data;
+
+		internal PublicKey(Keypair keypair)
+		{
+			m_data = keypair.m_publicKey;
+		}
+
+		internal PublicKey(byte[] data)
+		{
+			m_data = FlowSshC.PublicKey_CreateFromData(data);
+		}
+
+		/// <summary>The key that a server sent, in the SSH wire format.</summary>
+		internal static PublicKey FromHostKey(byte[] hostKey)
+		{
+			return new PublicKey { m_data = hostKey };
+		}
+
+		private PublicKey()
+		{
+		}
+
+		/// <summary>
+		/// Whether the given key is the same key as this one.
+		/// </summary>
+		public bool IsEqual(PublicKey publicKey)
+		{
+			return FlowSshC.PublicKey_IsEqual(m_data, publicKey.m_data);
+		}
+
+		/// <summary>
+		/// The MD5 fingerprint of the key, as colon-separated hex.
+		/// </summary>
+		public string GetMd5()
+		{
+			return FlowSshC.PublicKey_GetMd5(m_data);
+		}
+
+		/// <summary>
+		/// The SHA-256 fingerprint of the key, in base64 without padding.
+		/// </summary>
+		public string GetSha256()
+		{
+			return FlowSshC.PublicKey_GetSha256(m_data);
+		}
+
+		/// <summary>
+		/// The bubble-babble fingerprint of the key.
+		/// </summary>
+		public string GetBubbleBabble()
+		{
+			return FlowSshC.PublicKey_GetBubbleBabble(m_data);
+		}
+
 		private void Dispose_PublicKeyOptional()
 		{
 			ReleasePublicKey();

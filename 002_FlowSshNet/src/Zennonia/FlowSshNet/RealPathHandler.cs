@@ -3,8 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 namespace Zennonia.FlowSshNet
 {
-public delegate void RealPathEventHandler(object arg1, String arg2);
-public delegate void SftpErrorEventHandler(object arg1, SftpErr arg2);
 public partial class RealPathHandler: RealPathHandlerBase, IDisposable
 {
 public event RealPathEventHandler OnRealPath;
@@ -55,8 +53,7 @@ protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		DisposeLogic();
 	else
 	{
-		try { DisposeSafecriticalLogic(); }
-		finally { base.Finalize(); }
+		DisposeSafecriticalLogic();
 	}
 }
 public void Dispose()

@@ -115,7 +115,7 @@ namespace Zennonia.FlowSshNet
 
 		internal unsafe ForwardingErr(FlowSshCpp.ForwardingErr* x)
 		{
-			ErrCode = (ForwardingErrCode) *((int*) x);
+			ErrCode = (ForwardingErrCode) (*((int*) x));
 			AuxInfo = Helper.WStrToNetStr((std.cc*) ((byte*) x + 4));
 			Desc = Helper.WStrToNetStr((std.cc*) ((byte*) x + 28));
 		}

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 namespace Zennonia.FlowSshNet
 {
-public delegate void StatEventHandler(object arg1, FileAttrs arg2);
 public partial class StatHandler: StatHandlerBase, IDisposable
 {
 public event StatEventHandler OnStat;
@@ -54,8 +53,7 @@ protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		DisposeLogic();
 	else
 	{
-		try { DisposeSafecriticalLogic(); }
-		finally { base.Finalize(); }
+		DisposeSafecriticalLogic();
 	}
 }
 public void Dispose()
