@@ -213,7 +213,7 @@ namespace ELLEDOR.Billing
             FlowTransfer th = new FlowTransfer(log);
             string remoteFile = remotePath.Replace("*", Path.GetFileName(file));
             // Initiate 
-            chan.Upload(file, remoteFile, TransferFlags.None, th);
+            chan.Upload(file, remoteFile, TransferFlags.Binary, th);
             // No need to call prgh.WaitDone() -- the following th.WaitDone() will wait for all queued opperations to complete
             th.WaitDone();
 
@@ -387,7 +387,7 @@ namespace ELLEDOR.Billing
                 {
                     FlowTransfer th = new FlowTransfer(log);
 
-                    string remoteFile = sTempDownLoadFolder + "\\" + d.Name;
+                    string remoteFile = Path.Combine(sTempDownLoadFolder, d.Name);
                     if (!IsInsideFolder(sTempDownLoadFolder, remoteFile))
                     {
                         FTPResponse += "Skipped remote file with invalid name: " + d.Name;
@@ -395,7 +395,7 @@ namespace ELLEDOR.Billing
                         continue;
                     }
                     // Initiate download
-                    chan.Download(remotePath + "/" + d.Name, remoteFile, TransferFlags.RemoveSourceFile, th);
+                    chan.Download(remotePath + "/" + d.Name, remoteFile, TransferFlags.Move, th);
                     // No need to call prgh.WaitDone() -- the following th.WaitDone() will wait for all queued opperations to complete
                     th.WaitDone();
                     FTPResponse += th.GetError().ErrMsg;

@@ -26,26 +26,26 @@ namespace ELLEDOR.Billing
             if (error.ErrMsg.Length > 0) errorMessage = error.ErrMsg;
             else errorMessage = "<no error message>"; // Generally shouldn't happen.
 
-            if (error.TransferOp < TransferOp.LocalBaseOffset)
+            if (error.TransferOp < TransferOp.MakeRemoteDir)
             {
                 log.Error(string.Format("File transfer failed: {0}", errorMessage));
 
             }
-            else if (error.TransferOp < TransferOp.ResumeBaseOffset)
+            else if (error.TransferOp < TransferOp.MakeLocalDir)
             {
                 // This is a remote error.  The error code identifies an SFTP error.
                 switch (error.TransferOp)
                 {
-                case TransferOp.RemoteCreateDirectory:
+                case TransferOp.MakeRemoteDir:
                     log.Error("Create remote directory");
                     break;
-                case TransferOp.RemoteOpen:
+                case TransferOp.OpenRemoteFile:
                     log.Error("Opening remote file");
                     break;
-                case TransferOp.RemoteRead:
+                case TransferOp.ReadRemoteFile:
                     log.Error("Reading remote file");
                     break;
-                case TransferOp.RemoteWrite:
+                case TransferOp.WriteRemoteFile:
                     log.Error("Writing remote file");
                     break;
                 default:
@@ -55,21 +55,21 @@ namespace ELLEDOR.Billing
                 log.Error(string.Format(" failed with SFTP error {0}: {1}",
                     error.ErrCode, errorMessage));
             }
-            else if (error.TransferOp < TransferOp.BASE)
+            else if (error.TransferOp < TransferOp.ResumeLocalFile)
             {
                 // This is a local error.  The error code identifies a Windows OS error.
                 switch (error.TransferOp)
                 {
-                case TransferOp.LocalCreateDirectory:
+                case TransferOp.MakeLocalDir:
                     log.Error("Create local directory");
                     break;
-                case TransferOp.LocalOpen:
+                case TransferOp.OpenLocalFile:
                     log.Error("Opening local file");
                     break;
-                case TransferOp.LocalRead:
+                case TransferOp.ReadLocalFile:
                     log.Error("Reading local file");
                     break;
-                case TransferOp.LocalWrite:
+                case TransferOp.WriteLocalFile:
                     log.Error("Writing local file");
                     break;
                 default:

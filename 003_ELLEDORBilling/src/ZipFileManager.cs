@@ -19,7 +19,7 @@ namespace ELLEDOR.Billing
             using(ZipInputStream s = new ZipInputStream(File.Open(path, FileMode.Open)))
             {
                 s.GetNextEntry().ToString();
-                byte[] data = new byte[s.Length+1];
+                byte[] data = new byte[s.Length];
 
                 s.Read(data, 0, data.Length);
 
