@@ -95,6 +95,9 @@ internal static class FlowSshC
 		});
 	}
 
+	/// <summary>
+	/// Lists the entries of a folder, without its "." and "..".
+	/// </summary>
 	internal static unsafe void SftpChannel_List(ClientSftpChannel channel, string path, ListHandler list)
 	{
 		ListHandlerBase.S_TryLock(list);
@@ -107,7 +110,8 @@ internal static class FlowSshC
 				if (!channel.m_open)
 					throw new InvalidOperationException("The SFTP channel is not open.");
 				op = ListOp.ListDir;
-				Zennonia.FlowSshNet.FileInfo[] fileInfos = channel.m_client.m_connection.ListDirectory(path).Select(file => MakeFileInfo(file)).ToArray();
+				Zennonia.FlowSshNet.FileInfo[] fileInfos = channel.m_client.m_connection.ListDirectory(path)
+					.Where(file => file.Name != "." && file.Name != "..").Select(file => MakeFileInfo(file)).ToArray();
 				foreach (Zennonia.FlowSshNet.FileInfo fileInfo in fileInfos)
 				{
 					if (!list.m_suppressSymlinkWarnings && fileInfo.Attrs.Type == FileType.Symlink)
