@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using CopyLocationsLibrary;
 using RalvaNix;
 using Xunit;
@@ -35,6 +36,22 @@ namespace Tests
                 Directory.CreateDirectory(Path.Combine(dir, folder));
             Environment.CurrentDirectory = dir;
             return new ExporterForm();
+        }
+
+        [Fact]
+        public void ShowTogglesThePasswordMask()
+        {
+            ExporterForm form = Form(Programs.TempDir(), "");
+            form.Show();
+            Button show = (Button)form.Controls["showButton"];
+            TextBox password = (TextBox)form.Controls["passwordTextBox"];
+
+            show.PerformClick();
+            Assert.Equal('\0', password.PasswordChar);
+            Assert.Equal("Hide", show.Text);
+            show.PerformClick();
+            Assert.Equal('*', password.PasswordChar);
+            form.Close();
         }
 
         [Fact]
