@@ -69,6 +69,8 @@ internal static class FlowSshC
 			{
 				Finish(progress, step, e.Message);
 			}
+			if (client.m_connection != connection)
+				connection.Dispose();
 		});
 	}
 
