@@ -24,7 +24,7 @@ internal static class FlowSshC
 		ThreadPool.QueueUserWorkItem(state => task());
 	}
 
-	private static void Finish(ProgressHandler progress, uint taskSpecificStep, string auxInfo)
+	internal static void Finish(ProgressHandler progress, uint taskSpecificStep, string auxInfo)
 	{
 		if (taskSpecificStep == 0)
 			progress.Raise_OnSuccess();

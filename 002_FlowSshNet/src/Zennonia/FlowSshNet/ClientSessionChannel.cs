@@ -65,8 +65,7 @@ public void Receive(uint size, ReceiveHandler receive)
 public void Send(byte[] data, int offset, int length, [MarshalAs(UnmanagedType.U1)]bool eof, ProgressHandler progress)
 {
 	progress.Start();
-	progress.Raise_OnError((uint)TransferOp.ChannelNotOpen, "The channel is not open.");
-	progress.Base_Raise_OnDone(false, (uint)TransferOp.ChannelNotOpen, "The channel is not open.");
+	FlowSshC.Finish(progress, (uint)TransferOp.ChannelNotOpen, "The channel is not open.");
 }
 internal void Raise_OnExitStatus(ExitStatus status)
 {
