@@ -8,17 +8,45 @@ namespace Tests
     /// <summary>Zennonia.FlowSshNet against the local sshd.</summary>
     public class FlowSshNetSftpTests
     {
-        static ClientBase Client(HostKeyEventHandler onHostKey, ProgressHandler progress)
+        static ClientBase Connect(HostKeyEventHandler onHostKey, ProgressHandler progress)
         {
             ClientBase client = new ClientBase();
+            client.OnHostKey += onHostKey;
+            return Connect(client, progress);
+        }
+
+        static ClientBase Connect(ClientBase client, ProgressHandler progress)
+        {
             client.SetUserName(Sftp.User);
             client.SetPassword(Sftp.Password);
             client.SetHost(Sftp.Host);
             client.SetPort(22);
-            client.OnHostKey += onHostKey;
             client.Connect(progress);
             progress.WaitDone();
             return client;
+        }
+
+        [Fact]
+        public void ClientConnectsOnlyToAnAcceptedHostKeyAndLists()
+        {
+            ProgressHandler progress = new ProgressHandler();
+            Client client = new Client();
+            client.AcceptHostKeySha256("AAAAC3NzaC1lZDI1NTE5AAAAIBadFingerprint");
+            Connect(client, progress);
+            Assert.Equal(400u, progress.GetTaskSpecificStep());
+            Assert.StartsWith("SSH key exchange failed", ProgressHandler.DescribeConnectError(progress.GetTaskSpecificStep(), progress.GetAuxInfo()));
+
+            Sftp.Folder("Upload", "claims.txt");
+            client = new Client();
+            client.AcceptHostKeySha256(Sftp.Fingerprint().Substring("SHA256:".Length));
+            ClientSftpChannel channel = new ClientSftpChannel(Connect(client, progress));
+            Assert.True(progress.Success);
+            channel.Open(progress);
+            progress.WaitDone();
+            ListHandler list = new ListHandler(true);
+            channel.List("/Upload", list);
+            list.WaitDone();
+            Assert.Equal("claims.txt", Assert.Single(list.GetFileInfos()).Name);
         }
 
         [Fact]
@@ -30,7 +58,7 @@ namespace Tests
             try
             {
                 ProgressHandler progress = new ProgressHandler();
-                Client((sender, key) => { throw new InvalidOperationException("handler failed"); }, progress);
+                Connect((sender, key) => { throw new InvalidOperationException("handler failed"); }, progress);
 
                 Assert.Equal("handler failed", caught.Message);
                 Assert.False(progress.Success);
@@ -46,7 +74,7 @@ namespace Tests
         public void FailedTransferAndListingReportTheStepAndTheSftpError()
         {
             ProgressHandler progress = new ProgressHandler();
-            ClientSftpChannel channel = new ClientSftpChannel(Client((sender, key) => true, progress));
+            ClientSftpChannel channel = new ClientSftpChannel(Connect((sender, key) => true, progress));
             channel.Open(progress);
             progress.WaitDone();
             Assert.True(progress.Success);

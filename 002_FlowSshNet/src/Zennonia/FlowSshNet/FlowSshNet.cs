@@ -338,6 +338,38 @@ namespace Zennonia.FlowSshNet
 		private List<string> m_acceptHostKeys_sha256;
 		private PublicKey m_serverHostKey;
 
+		/// <summary>Accepts the given host key when the server sends it.</summary>
+		/// <param name="publicKey">The host key to accept.</param>
+		public void AcceptHostKey(PublicKey publicKey)
+		{
+			if (m_acceptHostKeys_keys == null) m_acceptHostKeys_keys = new List<PublicKey>();
+			m_acceptHostKeys_keys.Add(publicKey);
+		}
+
+		/// <summary>Accepts the host key that has the given bubble-babble fingerprint.</summary>
+		/// <param name="fingerprint">The fingerprint, as PublicKey.GetBubbleBabble gives it.</param>
+		public void AcceptHostKeyBB(string fingerprint)
+		{
+			if (m_acceptHostKeys_bb == null) m_acceptHostKeys_bb = new List<string>();
+			m_acceptHostKeys_bb.Add(fingerprint);
+		}
+
+		/// <summary>Accepts the host key that has the given MD5 fingerprint.</summary>
+		/// <param name="fingerprint">The fingerprint, as PublicKey.GetMd5 gives it.</param>
+		public void AcceptHostKeyMd5(string fingerprint)
+		{
+			if (m_acceptHostKeys_md5 == null) m_acceptHostKeys_md5 = new List<string>();
+			m_acceptHostKeys_md5.Add(fingerprint);
+		}
+
+		/// <summary>Accepts the host key that has the given SHA-256 fingerprint.</summary>
+		/// <param name="fingerprint">The fingerprint, as PublicKey.GetSha256 gives it.</param>
+		public void AcceptHostKeySha256(string fingerprint)
+		{
+			if (m_acceptHostKeys_sha256 == null) m_acceptHostKeys_sha256 = new List<string>();
+			m_acceptHostKeys_sha256.Add(fingerprint);
+		}
+
 		/// <summary>Called when client receives notification about completed key exchange (with server).</summary>
 		/// <param name="sender">The sender client.</param>
 		/// <param name="kexNr">Number of the key exchange.</param>
