@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.Win32;
 using Xunit;
@@ -28,6 +29,18 @@ namespace Tests
             {
                 Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\Zennonia", false);
             }
+        }
+
+        public ITSSftpTests()
+        {
+            HostKey(Sftp.Fingerprint());
+        }
+
+        /// <summary>Sets the host key that ITS.exe accepts, in the ITS.exe.config beside it.</summary>
+        static void HostKey(string fingerprint)
+        {
+            string config = ITSWebServiceTests.Exe + ".config";
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "(key=\"SshHostKeyFingerprint\" value=)\"[^\"]*\"", "$1\"" + fingerprint + "\""));
         }
 
         static void SetDownloadFolder(string folder)
@@ -92,13 +105,24 @@ namespace Tests
             Assert.Contains("Download folder not set", output);
         }
 
-        [Fact]
-        public void WrongPasswordIsLoggedAsAnAuthenticationFailure()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void WrongPasswordOrHostKeyUploadsNothingAndRenamesTheFileBack(bool zennonia)
         {
-            string output, dir = Programs.TempDir();
-            File.WriteAllText(Path.Combine(dir, "claims.txt"), "ISA*claims~");
-            Its(true, dir, out output, "-send", "claims.txt", "-pwd", "wrong");
-            Assert.Contains("SSH authentication failed: ", output);
+            string output, dir = Programs.TempDir(), upload = Sftp.Folder("Upload");
+            string[] original = { Path.Combine(dir, "claims.txt") };
+            File.WriteAllText(original[0], "ISA*claims~");
+
+            Its(zennonia, dir, out output, "-send", "claims.txt", "-pwd", "wrong");
+            Assert.Contains(zennonia ? "SSH authentication failed: " : "Connection failed. Permission denied", output);
+            Assert.Equal(original, Directory.GetFiles(dir));
+
+            HostKey("SHA256:AAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAA");
+            Its(zennonia, dir, out output, "-send", "claims.txt", "-pwd", Sftp.Password);
+            Assert.Contains("Host key could not be verified", output);
+            Assert.Empty(Directory.GetFiles(upload));
+            Assert.Equal(original, Directory.GetFiles(dir));
         }
     }
 }

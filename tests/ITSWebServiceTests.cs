@@ -1,4 +1,5 @@
 using System.IO;
+using System.Security.Cryptography;
 using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
@@ -43,11 +44,18 @@ namespace Tests
             Assert.Equal(1, Its(dir, out output, "-auth", "-uid", User, "-pwd", "wrong"));
         }
 
-        [Fact]
-        public void SendPutsTheZipsFirstEntry()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void SendPutsTheZipsFirstEntry(bool seekable)
         {
             string output, dir = Programs.TempDir(), sent = Queue("sent", "MCD");
-            using (ZipOutputStream zip = new ZipOutputStream(File.Create(Path.Combine(dir, "claims.zip"))))
+            Stream file = File.Create(Path.Combine(dir, "claims.zip"));
+            // Zipped as to a pipe, through a stream that can't seek (a hash passes the bytes on
+            // unchanged), the entry's sizes follow its data instead of standing in its header.
+            if (!seekable)
+                file = new CryptoStream(file, new SHA256Managed(), CryptoStreamMode.Write);
+            using (ZipOutputStream zip = new ZipOutputStream(file))
             {
                 byte[] content = System.Text.Encoding.ASCII.GetBytes("ISA*00*claims~IEA*1~");
                 zip.PutNextEntry(new ZipEntry("claims.txt") { Size = content.Length });
@@ -71,6 +79,10 @@ namespace Tests
             Assert.Equal("remittance", File.ReadAllText(Path.Combine(dir, "era.txt")));
             Assert.Equal(2, Its(dir, out output, "-receive", "none.txt", "-uid", User, "-pwd", Password));
             Assert.False(File.Exists(Path.Combine(dir, "none.txt")));
+
+            Assert.Equal(6, Programs.Run(Exe, dir, out output, "-receive", "down.txt", "-uid", User, "-pwd", Password, "-url:http://127.0.0.1:1/ITS/ITSWS.asmx"));
+            Assert.Contains("Connection refused", output);
+            Assert.DoesNotContain("NullReferenceException", output);
         }
     }
 }

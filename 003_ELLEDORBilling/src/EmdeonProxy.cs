@@ -113,38 +113,44 @@ namespace ELLEDOR.Billing
                 HostName = url,
                 UserName = userID,
                 Password = password,
-                SshHostKeyPolicy = SshHostKeyPolicy.GiveUpSecurity,
-                GiveUpSecurityAndAcceptAnySshHostKey = true
+                SshHostKeyFingerprint = ConfigurationManager.AppSettings["SshHostKeyFingerprint"]
             };
 
             using (Session session = new Session())
             {
-                // Connect
-                session.Open(sessionOptions);
-
-                TransferOptions transferOptions = new TransferOptions();
-                transferOptions.FilePermissions = null; // preserve permissions
-                transferOptions.PreserveTimestamp = false;
-                transferOptions.ResumeSupport.State = TransferResumeSupportState.Off;
-
-                //Send file
-                TransferOperationResult transferResult = session.PutFiles(file, remotePath, false, transferOptions);
-
-                //return false if file was not sent
-                if (!transferResult.IsSuccess)
+                try
                 {
-                    foreach (SessionRemoteException failure in transferResult.Failures)
+                    // Connect
+                    session.Open(sessionOptions);
+
+                    TransferOptions transferOptions = new TransferOptions();
+                    transferOptions.FilePermissions = null; // preserve permissions
+                    transferOptions.PreserveTimestamp = false;
+                    transferOptions.ResumeSupport.State = TransferResumeSupportState.Off;
+
+                    //Send file
+                    TransferOperationResult transferResult = session.PutFiles(file, remotePath, false, transferOptions);
+
+                    //return false if file was not sent
+                    if (!transferResult.IsSuccess)
                     {
-                        FTPResponse += failure.Message;
+                        FTPResponse = "";
+                        foreach (SessionRemoteException failure in transferResult.Failures)
+                        {
+                            FTPResponse += failure.Message;
+                        }
                     }
+                    else
+                    {
+                        FTPResponse = transferResult.ToString();
+                    }
+                    return transferResult.IsSuccess;
                 }
-                else
+                finally
                 {
-                    FTPResponse = transferResult.ToString();
+                    //Rename back to original
+                    File.Move(file, origFile);
                 }
-                //Rename back to original
-                File.Move(file, origFile);
-                return transferResult.IsSuccess;
             }
         }
 
@@ -193,6 +199,7 @@ namespace ELLEDOR.Billing
                 UInt32 taskSpecificStep = prgh.GetTaskSpecificStep();
                 String auxInfo = prgh.GetAuxInfo();
                 log.Error(string.Format("{0}", ProgressHandler.DescribeConnectError(taskSpecificStep, auxInfo)));
+                File.Move(file, origFile);
                 return false;
             }
 
@@ -207,6 +214,7 @@ namespace ELLEDOR.Billing
                 UInt32 taskSpecificStep = prgh.GetTaskSpecificStep();
                 String auxInfo = prgh.GetAuxInfo();
                 log.Error(string.Format("{0}", ProgressHandler.DescribeSftpChannelOpenError(taskSpecificStep, auxInfo)));
+                File.Move(file, origFile);
                 return false;
             }
 
@@ -241,8 +249,7 @@ namespace ELLEDOR.Billing
                 HostName = url,
                 UserName = userID,
                 Password = password,
-                SshHostKeyPolicy = SshHostKeyPolicy.GiveUpSecurity,
-                GiveUpSecurityAndAcceptAnySshHostKey = true
+                SshHostKeyFingerprint = ConfigurationManager.AppSettings["SshHostKeyFingerprint"]
             };
 
             string sTempDownLoadFolder = "";
@@ -376,10 +383,10 @@ namespace ELLEDOR.Billing
             dirHandler.WaitDone();
 
             Zennonia.FlowSshNet.FileInfo[] fileInfos = dirHandler.GetFileInfos();
-            dirHandler.GetError();
+            ListErr listError = dirHandler.GetError();
 
-            bool success = true;
-            FTPResponse = "";
+            bool success = listError.ErrMsg.Length == 0;
+            FTPResponse = listError.ErrMsg;
             List<string> filelist = new List<string>();
             foreach (Zennonia.FlowSshNet.FileInfo d in fileInfos)
             {
@@ -538,7 +545,7 @@ namespace ELLEDOR.Billing
                 this.exceptionCaught = true;
                 }
 #endif
-            return (itsr.ErrorCode == 0);
+            return (ErrorCode == 0);
         }
     }
 }

@@ -1,6 +1,7 @@
 using Zennonia.FlowSshNet;
 using log4net;
 using System;
+using System.Configuration;
 
 namespace ELLEDOR.Billing
 {
@@ -39,8 +40,10 @@ namespace ELLEDOR.Billing
             log.Info(string.Format("  Bubble-Babble: {0}", publicKey.GetBubbleBabble()));
             log.Info(string.Format("  SHA-256: {0}", publicKey.GetSha256()));
 
-            // Return true to tell Flow to continue with the connection.
-            return true;
+            // Return true to tell Flow to continue with the connection, only for the host key whose
+            // SHA-256 fingerprint the SshHostKeyFingerprint setting ends with.
+            string fingerprint = ConfigurationManager.AppSettings["SshHostKeyFingerprint"];
+            return fingerprint != null && fingerprint.EndsWith(publicKey.GetSha256());
         }
     }
 }

@@ -19,11 +19,11 @@ namespace ELLEDOR.Billing
             using(ZipInputStream s = new ZipInputStream(File.Open(path, FileMode.Open)))
             {
                 s.GetNextEntry().ToString();
-                byte[] data = new byte[s.Length];
+                MemoryStream data = new MemoryStream();
 
-                s.Read(data, 0, data.Length);
+                s.CopyTo(data);
 
-                sContent = Convert.ToBase64String(data);
+                sContent = Convert.ToBase64String(data.ToArray());
             }
 
             return sContent;

@@ -16,8 +16,6 @@ namespace WinSCP
 {
     public enum Protocol { Sftp }
 
-    public enum SshHostKeyPolicy { Check, GiveUpSecurity }
-
     public enum EnumerationOptions { None }
 
     public sealed class SessionOptions
@@ -28,8 +26,6 @@ namespace WinSCP
         public string Password { get; set; }
         /// <summary>The host key's SHA-256 fingerprint as ssh-keygen -l prints it, or its MD5 in hex.</summary>
         public string SshHostKeyFingerprint { get; set; }
-        public SshHostKeyPolicy SshHostKeyPolicy { get; set; }
-        public bool GiveUpSecurityAndAcceptAnySshHostKey { get; set; }
     }
 
     public sealed class Session : IDisposable
@@ -39,8 +35,7 @@ namespace WinSCP
         public void Open(SessionOptions sessionOptions)
         {
             client = new SftpClient(sessionOptions.HostName, 22, sessionOptions.UserName, sessionOptions.Password);
-            client.HostKeyReceived += (sender, e) => e.CanTrust = sessionOptions.GiveUpSecurityAndAcceptAnySshHostKey ||
-                sessionOptions.SshHostKeyPolicy == SshHostKeyPolicy.GiveUpSecurity || IsKnownKey(sessionOptions.SshHostKeyFingerprint, e);
+            client.HostKeyReceived += (sender, e) => e.CanTrust = IsKnownKey(sessionOptions.SshHostKeyFingerprint, e);
             try
             {
                 client.Connect();
