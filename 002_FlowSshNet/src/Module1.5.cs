@@ -12,7 +12,7 @@ internal partial class Module1 {
         FlowSshC_Client_SetOptions(*(_FlowSshC_Client**)((byte*)e + 8), (_FlowSshC_Options*)opts);
         _FlowSshC_Options2* options2 = (opts == null) ? null : (_FlowSshC_Options2*)((byte*)opts + 20);
         FlowSshC_Client_SetOptions2(*(_FlowSshC_Client**)((byte*)e + 8), options2);
-        FlowSshC_Client_SetRequireStrictKex(*(_FlowSshC_Client**)((byte*)e + 8), *((byte*)opts + 36) != 0);
+        FlowSshC_Client_SetRequireStrictKex(*(_FlowSshC_Client**)((byte*)e + 8), opts != null && *((byte*)opts + 36) != 0);
     }
     internal static unsafe void Client_SetSocketProvider(FlowSshCpp.Client* e, uint socketProvider) {
         FlowSshC_Client_SetSocketProvider(*(_FlowSshC_Client**)((byte*)e + 8), socketProvider);
@@ -426,6 +426,7 @@ internal partial class Module1 {
         return e;
     }
     internal static unsafe FlowSshCpp.cq* MainBaseRef_Construct(FlowSshCpp.cq* e, FlowSshCpp.MainBase* ptr) {
+        *(void**)e = null;
         bhg((FlowSshCpp.eh*)e, ptr);
         return e;
     }
