@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -79,6 +80,22 @@ namespace Tests
             string log = File.ReadAllText(Directory.GetFiles(dir, "CYRIROLog_*.txt").Single());
             Assert.Contains("claim1.txt to /Outgoing/claim1.txt", log);
             Assert.Contains("backed up to", log);
+        }
+
+        [Fact]
+        public void AFileThatFailsToDownloadStaysOnTheServer()
+        {
+            string dir = Programs.TempDir();
+            ExporterForm form = Form(dir, Sftp.Fingerprint());
+            string archive = Sftp.Folder("Archive"), responses = Sftp.Folder("Responses", "report.csv", "unreadable.csv");
+            Process.Start("chmod", "000 " + Path.Combine(responses, "unreadable.csv")).WaitForExit();
+
+            var result = form.ProcessFiles(Arguments(form, Sftp.Password));
+
+            Assert.False(result.Item1);
+            Assert.Equal("report.csv", File.ReadAllText(Directory.GetFiles(Path.Combine(dir, "Incoming")).Single()));
+            Assert.Equal(new[] { "report.csv" }, Directory.GetFiles(archive).Select(f => Path.GetFileName(f).Substring(19)));
+            Assert.Equal(new[] { Path.Combine(responses, "unreadable.csv") }, Directory.GetFiles(responses));
         }
 
         [Fact]

@@ -383,6 +383,8 @@ namespace RalvaNix
             string Datestamp;
             string locPath;
             TransferOperationResult transferResult;
+            // The files of the first listing that were downloaded or left out by the filter.
+            List<string> filesToArchive = new List<string>();
 
             DateTime dtn = DateTime.Now;
             // Taken once per folder, to the second.
@@ -420,9 +422,11 @@ namespace RalvaNix
                     else
                     {
                         failureMessages.AddRange(ProcessFailedTransfers(transferResult.Failures, incomingFolder.RemoteFolder, incomingFolder.LocalFolder));
+                        continue;
                     }
 
                     }
+                    filesToArchive.Add(fileInfo.Name);
                 }
             }
             catch (Exception ex)
@@ -435,13 +439,18 @@ namespace RalvaNix
             {
                 // transferResult stays null unless at least one GetFiles call returned, so
                 // archiving runs only after a download attempt. It then lists the remote folder
-                // again and moves every file found there, whether or not that file was downloaded.
+                // again and moves the files found there that the first listing held and that were
+                // downloaded or left out by the filter; a failed or newly arrived file stays.
                 if (transferResult != null)
                 {
                     EnumerationOptions options3 = EnumerationOptions.None;
                     IEnumerable<RemoteFileInfo> dir = sftpSession.EnumerateRemoteFiles(incomingFolder.RemoteFolder, null, options3);
                     foreach (RemoteFileInfo fileInfo in dir)
                     {
+                        if (!filesToArchive.Contains(fileInfo.Name))
+                        {
+                            continue;
+                        }
                         // The archived name is the datestamp followed directly by the original
                         // file name, with no separator, inside ArchiveFolder.
                         string newFilename = RemotePath.Combine(incomingFolder.ArchiveFolder + "/", Datestamp + Path.GetFileName(fileInfo.Name));

@@ -101,9 +101,10 @@ namespace WinSCP
                 string target = Target(LocalPath(localPath), Path.DirectorySeparatorChar, file.Name);
                 Transfer(result, file.FullName, target, () =>
                 {
+                    using (Stream remote = client.OpenRead(file.FullName))
                     using (Stream stream = File.Create(target))
                     {
-                        client.DownloadFile(file.FullName, stream);
+                        remote.CopyTo(stream);
                     }
                     if (remove)
                     {
