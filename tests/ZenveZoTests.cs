@@ -35,6 +35,12 @@ namespace Tests
             Assert.Equal(new[] { "out/" + Path.GetFileName(a), "out/" + Path.GetFileName(b) }, File.ReadAllLines(Path.Combine(dir, "split.log")));
             Assert.False(File.Exists(Path.Combine(dir, "in", name)));
             Assert.True(File.Exists(Path.Combine(dir, "done", name)));
+
+            // Run again into the same target folder: the earlier files stay and the new ones are numbered.
+            File.Move(Path.Combine(dir, "done", name), Path.Combine(dir, "in", name));
+            Programs.Run(Exe, dir, out output, name, "in", "out", "done", "split.log");
+            Assert.Equal(header + first + trailer, File.ReadAllText(a));
+            Assert.Equal(header + first + trailer, File.ReadAllText(a.Replace("_@@.txt", "_@@_1.txt")));
         }
 
         [Fact]

@@ -310,7 +310,7 @@ namespace ZenveZo
             string filenamenum = filename;
             int cnt = 1;
 
-            while (File.Exists(filename+".txt"))
+            while (File.Exists(filename.Insert(filename.LastIndexOf(Path.DirectorySeparatorChar) + 1, prefix) + ".txt"))
             {
                 filename = filenamenum + "_" + cnt.ToString();
                 cnt++;
