@@ -94,6 +94,7 @@ namespace move2dl
 
             if (!GetDownloadFolder(ref sDownloadPath))
             {
+                swLog.Close();
                 return;
             }
 
@@ -231,7 +232,14 @@ namespace move2dl
                     return;
                 }
             }
-            File.Delete(sFileName);
+            try
+            {
+                File.Delete(sFileName);
+            }
+            catch (Exception ex)
+            {
+                DisplayAndLogALine(string.Format("Copied but didn't delete {0}: {1}", sFileName, ex.Message));
+            }
         }
 
         static private void DisplayAndLogALine(string s, ConsoleColor foreColor = ConsoleColor.White, ConsoleColor bgColor = ConsoleColor.Black)
