@@ -59,17 +59,17 @@ namespace RalvaNix
         public ExporterForm()
         {
             InitializeComponent();
-            bool dwnldrsp = false;
+            bool downloadResponse = false;
             KeyValueConfigurationCollection currentSettings = userConfigFile.AppSettings.Settings;
             try
             {
-                dwnldrsp = Convert.ToBoolean(currentSettings["DownloadResponse"].Value);
+                downloadResponse = Convert.ToBoolean(currentSettings["DownloadResponse"].Value);
             }
             catch
             {
-                dwnldrsp = false;
+                downloadResponse = false;
             }
-            DownLoadResCheckBox.Checked = dwnldrsp;
+            DownLoadResCheckBox.Checked = downloadResponse;
 
             // Text mode, so line endings may be converted. Resume, timestamp preservation and
             // permission setting are all turned off.
@@ -349,10 +349,10 @@ namespace RalvaNix
         private List<string> ProcessFileBackups(TransferEventArgsCollection transfers, string backupFolder, bool useUniqueBackupName)
         {
             List<string> backupMessages = new List<string>();
-            foreach (TransferEventArgs tranfer in transfers)
+            foreach (TransferEventArgs transfer in transfers)
             {
                 // Keeps only the file name; for example, C:\out\a.csv gives a.csv.
-                string backupFilename = Path.GetFileName(tranfer.FileName);
+                string backupFilename = Path.GetFileName(transfer.FileName);
                 if (useUniqueBackupName)
                 {
                     // Without the timestamp, a file sent again under the same name would find its
@@ -362,8 +362,8 @@ namespace RalvaNix
                 }
 
                 string newBackupFileName = Path.Combine(backupFolder, backupFilename);
-                File.Move(tranfer.FileName, newBackupFileName);
-                backupMessages.Add(tranfer.FileName + " backed up to " + newBackupFileName);
+                File.Move(transfer.FileName, newBackupFileName);
+                backupMessages.Add(transfer.FileName + " backed up to " + newBackupFileName);
             }
             return backupMessages;
         }
@@ -386,9 +386,8 @@ namespace RalvaNix
             // The files of the first listing that were downloaded or left out by the filter.
             List<string> filesToArchive = new List<string>();
 
-            DateTime dtn = DateTime.Now;
             // Taken once per folder, to the second.
-            Datestamp = dtn.ToString("MM_dd_yyyy_HH_mm_ss");
+            Datestamp = DateTime.Now.ToString("MM_dd_yyyy_HH_mm_ss");
             // The target is a WinSCP operation mask rather than a plain folder. Each local copy is
             // named after the remote file with _ and the datestamp placed before its extension, so
             // a.csv becomes a_<datestamp>.csv.
@@ -399,16 +398,16 @@ namespace RalvaNix
                 // The listing is taken before any download. If RegexFilter is null or not a valid
                 // pattern, the Regex constructor throws and nothing from this folder is
                 // downloaded.
-                var remDir1 = sftpSession.EnumerateRemoteFiles(incomingFolder.RemoteFolder, null, EnumerationOptions.None);
+                var remoteFiles = sftpSession.EnumerateRemoteFiles(incomingFolder.RemoteFolder, null, EnumerationOptions.None);
                 // download  
                 Regex reg = new Regex(incomingFolder.RegexFilter, RegexOptions.IgnoreCase);
-                foreach (RemoteFileInfo fileInfo in remDir1)
+                foreach (RemoteFileInfo fileInfo in remoteFiles)
                 {
-                    bool v = reg.IsMatch(fileInfo.Name);
+                    bool matchesFilter = reg.IsMatch(fileInfo.Name);
                     // A file whose name matches the filter is downloaded only when Downloadresp is
                     // set; a file that does not match is always downloaded. The single | evaluates
                     // both sides, which changes nothing for these plain booleans.
-                    if ((arguments.Downloadresp == true | v == false))
+                    if ((arguments.Downloadresp == true | matchesFilter == false))
                     {
                     transferResult =
                     sftpSession.GetFiles(fileInfo.FullName, locPath, false, options);
@@ -443,8 +442,7 @@ namespace RalvaNix
                 // downloaded or left out by the filter; a failed or newly arrived file stays.
                 if (transferResult != null)
                 {
-                    EnumerationOptions options3 = EnumerationOptions.None;
-                    IEnumerable<RemoteFileInfo> dir = sftpSession.EnumerateRemoteFiles(incomingFolder.RemoteFolder, null, options3);
+                    IEnumerable<RemoteFileInfo> dir = sftpSession.EnumerateRemoteFiles(incomingFolder.RemoteFolder, null, EnumerationOptions.None);
                     foreach (RemoteFileInfo fileInfo in dir)
                     {
                         if (!filesToArchive.Contains(fileInfo.Name))
