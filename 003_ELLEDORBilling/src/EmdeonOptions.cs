@@ -3,8 +3,6 @@ using CommandLine.Utility;
 
 namespace ELLEDOR.Billing
 {
-    using System;
-
     public class EmdeonOptions : Arguments
     {
         const string defaultUrl = "https://its.changehealthcare.com/ITS/ITSWS.asmx";
@@ -15,25 +13,25 @@ namespace ELLEDOR.Billing
             this.Url = EmdeonOptions.defaultUrl;
             if (!String.IsNullOrEmpty(this["url"]))
             {
-                this.Url = (String)this["url"];
+                this.Url = this["url"];
             }
 			
             this.MessageType = Constants.RECEIVE_MESSAGE_TYPE;
             if (!String.IsNullOrEmpty(this["send"]))
             {
                 this.Operation = Constants.SEND;
-                this.ZipFilename = (String)this["send"];
+                this.ZipFilename = this["send"];
             }
 
             if (!String.IsNullOrEmpty(this["receive"]))
             {
                 this.Operation = Constants.RECEIVE;
-                this.ReportFilename = (String)this["receive"];
+                this.ReportFilename = this["receive"];
             }
 
             if (!String.IsNullOrEmpty(this["messageType"]))
             {
-                this.MessageType = (String)this["messageType"];
+                this.MessageType = this["messageType"];
             }
 
             if (!String.IsNullOrEmpty(this["auth"]))
@@ -54,19 +52,19 @@ namespace ELLEDOR.Billing
             this.ext = "CLP";
             if (!String.IsNullOrEmpty(this["ext"]))
             {
-                this.ext = (String)this["ext"];
+                this.ext = this["ext"];
             }
 
             this.UploadPath = "/Upload/*";
             if (!String.IsNullOrEmpty(this["uploadpath"]))
             {
-                this.UploadPath = (String)this["uploadpath"];
+                this.UploadPath = this["uploadpath"];
             }
 
             this.DownloadPath = "/Download";
             if (!String.IsNullOrEmpty(this["downloadpath"]))
             {
-                this.DownloadPath = (String)this["downloadpath"];
+                this.DownloadPath = this["downloadpath"];
             }
         }
 

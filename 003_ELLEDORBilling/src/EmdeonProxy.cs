@@ -35,9 +35,8 @@ namespace ELLEDOR.Billing
         public EmdeonProxy()
         {
             ServicePointManager.SecurityProtocol =
-                (SecurityProtocolType)
-                    (SecurityProtocolType.Tls | SecurityProtocolType.Tls11 |
-                     SecurityProtocolType.Tls12);
+                SecurityProtocolType.Tls | SecurityProtocolType.Tls11 |
+                SecurityProtocolType.Tls12;
 
             if (ConfigurationManager.AppSettings["proxyUrl"] != null)
             {
@@ -394,15 +393,15 @@ namespace ELLEDOR.Billing
                 {
                     FlowTransfer th = new FlowTransfer(log);
 
-                    string remoteFile = Path.Combine(sTempDownLoadFolder, d.Name);
-                    if (!IsInsideFolder(sTempDownLoadFolder, remoteFile))
+                    string localFile = Path.Combine(sTempDownLoadFolder, d.Name);
+                    if (!IsInsideFolder(sTempDownLoadFolder, localFile))
                     {
                         FTPResponse += "Skipped remote file with invalid name: " + d.Name;
                         success = false;
                         continue;
                     }
                     // Initiate download
-                    chan.Download(remotePath + "/" + d.Name, remoteFile, TransferFlags.Move, th);
+                    chan.Download(remotePath + "/" + d.Name, localFile, TransferFlags.Move, th);
                     // No need to call prgh.WaitDone() -- the following th.WaitDone() will wait for all queued opperations to complete
                     th.WaitDone();
                     FTPResponse += th.GetError().ErrMsg;
@@ -413,7 +412,7 @@ namespace ELLEDOR.Billing
                     }
                     else
                     {
-                        filelist.Add(remoteFile);
+                        filelist.Add(localFile);
                     }
                 }
             }
