@@ -3,36 +3,36 @@ using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 namespace Zennonia.FlowSshNet
 {
-public delegate void ExitStatusEventHandler(object arg1, ExitStatus arg2);
-public delegate void ExitSignalEventHandler(object arg1, ExitSignal arg2);
-public delegate void ChannelCloseEventHandler(object arg1);
+public delegate void ExitStatusEventHandler(object sender, ExitStatus status);
+public delegate void ExitSignalEventHandler(object sender, ExitSignal signal);
+public delegate void ChannelCloseEventHandler(object sender);
 public partial class ClientSessionChannel: MainBase, IDisposable
 {
 public event ExitStatusEventHandler OnExitStatus;
 #pragma warning disable 169
-protected void raise_OnExitStatus(object value0, ExitStatus value1)
+protected void raise_OnExitStatus(object sender, ExitStatus status)
 {
 	var handler = OnExitStatus;
 	if(handler!=null)
-		handler(value0, value1);
+		handler(sender, status);
 }
 #pragma warning restore 169
 public event ExitSignalEventHandler OnExitSignal;
 #pragma warning disable 169
-protected void raise_OnExitSignal(object value0, ExitSignal value1)
+protected void raise_OnExitSignal(object sender, ExitSignal signal)
 {
 	var handler = OnExitSignal;
 	if(handler!=null)
-		handler(value0, value1);
+		handler(sender, signal);
 }
 #pragma warning restore 169
 public event ChannelCloseEventHandler OnChannelClose;
 #pragma warning disable 169
-protected void raise_OnChannelClose(object value0)
+protected void raise_OnChannelClose(object sender)
 {
 	var handler = OnChannelClose;
 	if(handler!=null)
-		handler(value0);
+		handler(sender);
 }
 #pragma warning restore 169
 unsafe private ClientSessionChannelCpp* m_flowSshCpp;

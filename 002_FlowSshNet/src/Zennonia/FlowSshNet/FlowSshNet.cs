@@ -23,10 +23,10 @@ namespace Zennonia.FlowSshNet
 				remove { lock (this) m_onSshVersion = (SshVersionEventHandler)Delegate.Remove(m_onSshVersion, value); }
 			}
 			[global::System.Runtime.CompilerServices.SpecialName]
-			protected void raise_OnSshVersion(object value0, string value1)
+			protected void raise_OnSshVersion(object sender, string version)
 			{
-				var hdlr = m_onSshVersion;
-				if (hdlr != null) hdlr(value0, value1);
+				var handler = m_onSshVersion;
+				if (handler != null) handler(sender, version);
 			}
 
 		private HostKeyEventHandler m_onHostKey;
@@ -38,10 +38,10 @@ namespace Zennonia.FlowSshNet
 				remove { lock (this) m_onHostKey = (HostKeyEventHandler)Delegate.Remove(m_onHostKey, value); }
 			}
 			[global::System.Runtime.CompilerServices.SpecialName][return: MarshalAs(UnmanagedType.U1)]
-			protected bool raise_OnHostKey(object value0, PublicKey value1)
+			protected bool raise_OnHostKey(object sender, PublicKey publicKey)
 			{
-				var hdlr = m_onHostKey;
-				if (hdlr != null) return hdlr(value0, value1);
+				var handler = m_onHostKey;
+				if (handler != null) return handler(sender, publicKey);
 				return false;
 			}
 
@@ -54,10 +54,10 @@ namespace Zennonia.FlowSshNet
 				remove { lock (this) m_onKexDone = (KexDoneEventHandler)Delegate.Remove(m_onKexDone, value); }
 			}
 			[global::System.Runtime.CompilerServices.SpecialName]
-			protected void raise_OnKexDone(object value0, ulong value1, [MarshalAs(UnmanagedType.U1)] bool value2, string value3, string value4, string value5, string value6)
+			protected void raise_OnKexDone(object sender, ulong kexNr, [MarshalAs(UnmanagedType.U1)] bool incoming, string kexAlg, string encAlg, string macAlg, string cmprAlg)
 			{
-				var hdlr = m_onKexDone;
-				if (hdlr != null) hdlr(value0, value1, value2, value3, value4, value5, value6);
+				var handler = m_onKexDone;
+				if (handler != null) handler(sender, kexNr, incoming, kexAlg, encAlg, macAlg, cmprAlg);
 			}
 
 		private FurtherAuthEventHandler m_onFurtherAuth;
@@ -69,10 +69,10 @@ namespace Zennonia.FlowSshNet
 				remove { lock (this) m_onFurtherAuth = (FurtherAuthEventHandler)Delegate.Remove(m_onFurtherAuth, value); }
 			}
 			[global::System.Runtime.CompilerServices.SpecialName][return: MarshalAs(UnmanagedType.U1)]
-			protected bool raise_OnFurtherAuth(object value0, FurtherAuth value1)
+			protected bool raise_OnFurtherAuth(object sender, FurtherAuth furtherAuth)
 			{
-				var hdlr = m_onFurtherAuth;
-				if (hdlr != null) return hdlr(value0, value1);
+				var handler = m_onFurtherAuth;
+				if (handler != null) return handler(sender, furtherAuth);
 				return false;
 			}
 
@@ -85,10 +85,10 @@ namespace Zennonia.FlowSshNet
 				remove { lock (this) m_onPasswordChange = (PasswordChangeEventHandler)Delegate.Remove(m_onPasswordChange, value); }
 			}
 			[global::System.Runtime.CompilerServices.SpecialName][return: MarshalAs(UnmanagedType.U1)]
-			protected bool raise_OnPasswordChange(object value0, PasswordChange value1)
+			protected bool raise_OnPasswordChange(object sender, PasswordChange passwordChange)
 			{
-				var hdlr = m_onPasswordChange;
-				if (hdlr != null) return hdlr(value0, value1);
+				var handler = m_onPasswordChange;
+				if (handler != null) return handler(sender, passwordChange);
 				return false;
 			}
 
@@ -101,10 +101,10 @@ namespace Zennonia.FlowSshNet
 				remove { lock (this) m_onBanner = (BannerEventHandler)Delegate.Remove(m_onBanner, value); }
 			}
 			[global::System.Runtime.CompilerServices.SpecialName]
-			protected void raise_OnBanner(object value0, string value1)
+			protected void raise_OnBanner(object sender, string banner)
 			{
-				var hdlr = m_onBanner;
-				if (hdlr != null) hdlr(value0, value1);
+				var handler = m_onBanner;
+				if (handler != null) handler(sender, banner);
 			}
 
 		private SessionIdReplyEventHandler m_onSessionIdReply;
@@ -116,10 +116,10 @@ namespace Zennonia.FlowSshNet
 				remove { lock (this) m_onSessionIdReply = (SessionIdReplyEventHandler)Delegate.Remove(m_onSessionIdReply, value); }
 			}
 			[global::System.Runtime.CompilerServices.SpecialName]
-			protected void raise_OnSessionIdReply(object value0, uint value1)
+			protected void raise_OnSessionIdReply(object sender, uint code)
 			{
-				var hdlr = m_onSessionIdReply;
-				if (hdlr != null) hdlr(value0, value1);
+				var handler = m_onSessionIdReply;
+				if (handler != null) handler(sender, code);
 			}
 
 		private HostKeySyncEventHandler m_onHostKeySync;
@@ -131,10 +131,10 @@ namespace Zennonia.FlowSshNet
 				remove { lock (this) m_onHostKeySync = (HostKeySyncEventHandler)Delegate.Remove(m_onHostKeySync, value); }
 			}
 			[global::System.Runtime.CompilerServices.SpecialName][return: MarshalAs(UnmanagedType.U1)]
-			protected bool raise_OnHostKeySync(object value0, PublicKey value1, [MarshalAs(UnmanagedType.U1)] bool value2)
+			protected bool raise_OnHostKeySync(object sender, PublicKey publicKey, [MarshalAs(UnmanagedType.U1)] bool keyVerified)
 			{
-				var hdlr = m_onHostKeySync;
-				if (hdlr != null) return hdlr(value0, value1, value2);
+				var handler = m_onHostKeySync;
+				if (handler != null) return handler(sender, publicKey, keyVerified);
 				return false;
 			}
 
@@ -147,10 +147,10 @@ namespace Zennonia.FlowSshNet
 				remove { lock (this) m_onForwardingLog = (ForwardingLogHandler)Delegate.Remove(m_onForwardingLog, value); }
 			}
 			[global::System.Runtime.CompilerServices.SpecialName]
-			protected void raise_OnForwardingLog(object value0, ForwardingLog value1)
+			protected void raise_OnForwardingLog(object sender, ForwardingLog log)
 			{
-				var hdlr = m_onForwardingLog;
-				if (hdlr != null) hdlr(value0, value1);
+				var handler = m_onForwardingLog;
+				if (handler != null) handler(sender, log);
 			}
 
 		private DisconnectEventHandler m_onDisconnect;
@@ -162,74 +162,74 @@ namespace Zennonia.FlowSshNet
 				remove { lock (this) m_onDisconnect = (DisconnectEventHandler)Delegate.Remove(m_onDisconnect, value); }
 			}
 			[global::System.Runtime.CompilerServices.SpecialName]
-			protected void raise_OnDisconnect(object value0, DisconnectReason value1, string value2)
+			protected void raise_OnDisconnect(object sender, DisconnectReason reason, string desc)
 			{
-				var hdlr = m_onDisconnect;
-				if (hdlr != null) hdlr(value0, value1, value2);
+				var handler = m_onDisconnect;
+				if (handler != null) handler(sender, reason, desc);
 			}
 
 		internal void Raise_OnSshVersion(string version)
 		{
 			try { raise_OnSshVersion(this, version); }
-			catch (Exception XXe3) { SshNet.Raise_OnExceptionInEvent(this, false, XXe3); }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); }
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal bool Raise_OnHostKey(PublicKey publicKey)
 		{
 			try { return raise_OnHostKey(this, publicKey); }
-			catch (Exception XXe4) { SshNet.Raise_OnExceptionInEvent(this, false, XXe4); return false; }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); return false; }
 		}
 
 		internal void Raise_OnKexDone(ulong kexNr, [MarshalAs(UnmanagedType.U1)] bool incoming, string kexAlg, string encAlg, string macAlg, string cmprAlg)
 		{
 			try { raise_OnKexDone(this, kexNr, incoming, kexAlg, encAlg, macAlg, cmprAlg); }
-			catch (Exception XXe5) { SshNet.Raise_OnExceptionInEvent(this, false, XXe5); }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); }
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal bool Raise_OnFurtherAuth(FurtherAuth furtherAuth)
 		{ try {
 			try { return raise_OnFurtherAuth(this, furtherAuth); }
-			catch (Exception XXe6) { SshNet.Raise_OnExceptionInEvent(this, false, XXe6); }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); }
 			return false; } finally { furtherAuth.ResetFlowSshCpp(); } }
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal bool Raise_OnPasswordChange(PasswordChange passwordChange)
 		{ try {
 			try { return raise_OnPasswordChange(this, passwordChange); }
-			catch (Exception XXe8) { SshNet.Raise_OnExceptionInEvent(this, false, XXe8); }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); }
 			return false; } finally { passwordChange.ResetFlowSshCpp(); } }
 
 		internal void Raise_OnBanner(string banner)
 		{
 			try { raise_OnBanner(this, banner); }
-			catch (Exception XXe9) { SshNet.Raise_OnExceptionInEvent(this, false, XXe9); }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); }
 		}
 
 		internal void Raise_OnSessionIdReply(uint code)
 		{
 			try { raise_OnSessionIdReply(this, code); }
-			catch (Exception XXe10) { SshNet.Raise_OnExceptionInEvent(this, false, XXe10); }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); }
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal bool Raise_OnHostKeySync(PublicKey publicKey, [MarshalAs(UnmanagedType.U1)] bool keyVerified)
 		{
 			try { return raise_OnHostKeySync(this, publicKey, keyVerified); }
-			catch (Exception XXe11) { SshNet.Raise_OnExceptionInEvent(this, false, XXe11); return false; }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); return false; }
 		}
 
 		internal void Raise_OnForwardingLog(ForwardingLog log)
 		{
 			try { raise_OnForwardingLog(this, log); }
-			catch (Exception XXe12) { SshNet.Raise_OnExceptionInEvent(this, false, XXe12); }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); }
 		}
 
 		internal void Raise_OnDisconnect(DisconnectReason reason, string desc)
 		{
 			try { raise_OnDisconnect(this, reason, desc); }
-			catch (Exception XXe13) { SshNet.Raise_OnExceptionInEvent(this, false, XXe13); }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); }
 		}
 
 		#if !NO_UNSAFE
@@ -238,9 +238,9 @@ namespace Zennonia.FlowSshNet
 
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual unsafe
-		void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this_DisposableDestructor();
 			}
@@ -396,11 +396,11 @@ namespace Zennonia.FlowSshNet
 		bool BuiltIn_OnFurtherAuth(object sender, FurtherAuth furtherAuth)
 		{
 			var success = furtherAuth.HavePartialSuccess() ? " succeeded partially" : " failed";
-			string password_DotNet = null;
-			if (furtherAuth.IsPasswordRemaining()) password_DotNet = "; could continue with 'password'";
-			string publickey_DotNet = null;
-			if (furtherAuth.IsPublicKeyRemaining()) publickey_DotNet = "; could continue with 'publickey'";
-			Console.WriteLine("Authentication {0}{1}{2}", success, password_DotNet, publickey_DotNet);
+			string passwordText = null;
+			if (furtherAuth.IsPasswordRemaining()) passwordText = "; could continue with 'password'";
+			string publicKeyText = null;
+			if (furtherAuth.IsPublicKeyRemaining()) publicKeyText = "; could continue with 'publickey'";
+			Console.WriteLine("Authentication {0}{1}{2}", success, passwordText, publicKeyText);
 			return false;
 		}
 		/// <summary>Called when the server requests a password change.</summary>
@@ -486,10 +486,10 @@ namespace Zennonia.FlowSshNet
 				remove { lock (this) m_onStart = (StartEventHandler)Delegate.Remove(m_onStart, value); }
 			}
 			[global::System.Runtime.CompilerServices.SpecialName]
-			protected void raise_OnStart(object value0)
+			protected void raise_OnStart(object sender)
 			{
-				var hdlr = m_onStart;
-				if (hdlr != null) hdlr(value0);
+				var handler = m_onStart;
+				if (handler != null) handler(sender);
 			}
 
 			/// <summary>Raised when receiving is done.</summary>
@@ -501,10 +501,10 @@ namespace Zennonia.FlowSshNet
 				remove { lock (this) m_onDone = (DoneEventHandler)Delegate.Remove(m_onDone, value); }
 			}
 			[global::System.Runtime.CompilerServices.SpecialName]
-			protected void raise_OnDone(object value0)
+			protected void raise_OnDone(object sender)
 			{
-				var hdlr = m_onDone;
-				if (hdlr != null) hdlr(value0);
+				var handler = m_onDone;
+				if (handler != null) handler(sender);
 			}
 
 		internal static void S_TryLock(ReceiveHandler obj)
@@ -519,7 +519,7 @@ namespace Zennonia.FlowSshNet
 		{
 			m_mainObj = mainObj;
 			try { raise_OnStart(this); }
-			catch (Exception XXe0) { SshNet.Raise_OnExceptionInEvent(this, false, XXe0); }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); }
 		}
 		public ReceiveHandlerBase()
 		{
@@ -530,7 +530,7 @@ namespace Zennonia.FlowSshNet
 			m_mainObj = null;
 			Done();
 			try { raise_OnDone(this); }
-			catch (Exception XXe0) { SshNet.Raise_OnExceptionInEvent(this, false, XXe0); }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); }
 			GC.KeepAlive(mainObj);
 		}
 	}
@@ -554,10 +554,10 @@ namespace Zennonia.FlowSshNet
 			remove { lock (this) m_onReceive = (ReceiveEventHandler)Delegate.Remove(m_onReceive, value); }
 		}
 		[global::System.Runtime.CompilerServices.SpecialName]
-		protected void raise_OnReceive(object value0, [MarshalAs(UnmanagedType.U1)] bool value1, byte[] value2, [MarshalAs(UnmanagedType.U1)] bool value3)
+		protected void raise_OnReceive(object sender, [MarshalAs(UnmanagedType.U1)] bool stdErr, byte[] data, [MarshalAs(UnmanagedType.U1)] bool eof)
 		{
-			var hdlr = m_onReceive;
-			if (hdlr != null) hdlr(value0, value1, value2, value3);
+			var handler = m_onReceive;
+			if (handler != null) handler(sender, stdErr, data, eof);
 		}
 
 		private ReceiveErrorEventHandler m_onError;
@@ -570,22 +570,22 @@ namespace Zennonia.FlowSshNet
 				remove { lock (this) m_onError = (ReceiveErrorEventHandler)Delegate.Remove(m_onError, value); }
 			}
 			[global::System.Runtime.CompilerServices.SpecialName]
-			protected void raise_OnError(object value0)
+			protected void raise_OnError(object sender)
 			{
-				var hdlr = m_onError;
-				if (hdlr != null) hdlr(value0);
+				var handler = m_onError;
+				if (handler != null) handler(sender);
 			}
 
 		internal void Raise_OnReceive([MarshalAs(UnmanagedType.U1)] bool stdErr, byte[] data, [MarshalAs(UnmanagedType.U1)] bool eof)
 		{
 			try { raise_OnReceive(this, stdErr, data, eof); }
-			catch (Exception XXe1) { SshNet.Raise_OnExceptionInEvent(this, false, XXe1); }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); }
 		}
 
 		internal void Raise_OnError()
 		{
 			try { raise_OnError(this); }
-			catch (Exception XXe2) { SshNet.Raise_OnExceptionInEvent(this, false, XXe2); }
+			catch (Exception ex) { SshNet.Raise_OnExceptionInEvent(this, false, ex); }
 		}
 
 		#if !NO_UNSAFE
@@ -594,9 +594,9 @@ namespace Zennonia.FlowSshNet
 
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual unsafe
-		void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this_DisposableDestructor();
 			}

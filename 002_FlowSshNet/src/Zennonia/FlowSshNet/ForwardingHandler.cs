@@ -36,10 +36,10 @@ namespace Zennonia.FlowSshNet
 		}
 
 		[SpecialName]
-		protected void raise_OnStart(object value0)
+		protected void raise_OnStart(object sender)
 		{
-			StartEventHandler e = m_onStart;
-			if (e != null) e(value0);
+			StartEventHandler handler = m_onStart;
+			if (handler != null) handler(sender);
 		}
 
 		public event DoneEventHandler OnDone
@@ -57,10 +57,10 @@ namespace Zennonia.FlowSshNet
 		}
 
 		[SpecialName]
-		protected void raise_OnDone(object value0)
+		protected void raise_OnDone(object sender)
 		{
-			DoneEventHandler e = m_onDone;
-			if (e != null) e(value0);
+			DoneEventHandler handler = m_onDone;
+			if (handler != null) handler(sender);
 		}
 
 		internal static void S_TryLock(ForwardingHandler obj)
@@ -92,7 +92,7 @@ namespace Zennonia.FlowSshNet
 
 		internal void Base_Raise_OnDone()
 		{
-			MainBase s0 = m_mainObj;
+			MainBase mainObj = m_mainObj;
 			m_mainObj = null;
 			// prevent access to main object which is now zombie
 			this.Done();
@@ -108,7 +108,7 @@ namespace Zennonia.FlowSshNet
 			}
 
 			// prevent early GC of main object
-			GC.KeepAlive(s0);
+			GC.KeepAlive(mainObj);
 		}
 
 		private MainBase m_mainObj = null;
@@ -140,10 +140,10 @@ namespace Zennonia.FlowSshNet
 		}
 
 		[SpecialName]
-		protected void raise_OnSuccess(object value0, uint value1)
+		protected void raise_OnSuccess(object sender, uint listPort)
 		{
-			ForwardingSuccessEventHandler e = m_onSuccess;
-			if (e != null) e(value0, value1);
+			ForwardingSuccessEventHandler handler = m_onSuccess;
+			if (handler != null) handler(sender, listPort);
 		}
 
 		public event ForwardingErrorEventHandler OnError
@@ -161,10 +161,10 @@ namespace Zennonia.FlowSshNet
 		}
 
 		[SpecialName]
-		protected void raise_OnError(object value0, ForwardingErr value1)
+		protected void raise_OnError(object sender, ForwardingErr error)
 		{
-			ForwardingErrorEventHandler e = m_onError;
-			if (e != null) e(value0, value1);
+			ForwardingErrorEventHandler handler = m_onError;
+			if (handler != null) handler(sender, error);
 		}
 
 

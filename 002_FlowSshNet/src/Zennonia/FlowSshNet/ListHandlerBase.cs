@@ -5,20 +5,20 @@ public abstract class ListHandlerBase: WaitImpl
 {
 public event StartEventHandler OnStart;
 #pragma warning disable 169
-protected void raise_OnStart(object value0)
+protected void raise_OnStart(object sender)
 {
 	var handler = OnStart;
 	if(handler!=null)
-		handler(value0);
+		handler(sender);
 }
 #pragma warning restore 169
 public event DoneEventHandler OnDone;
 #pragma warning disable 169
-protected void raise_OnDone(object value0)
+protected void raise_OnDone(object sender)
 {
 	var handler = OnDone;
 	if(handler!=null)
-		handler(value0);
+		handler(sender);
 }
 #pragma warning restore 169
 // Helper methods.
@@ -52,7 +52,7 @@ public ListHandlerBase()
 }
 internal void Base_Raise_OnDone()
 {
-	MainBase temp=m_mainObj;
+	MainBase mainObj=m_mainObj;
 	m_mainObj=null;
 	base.Done();
 	try
@@ -63,7 +63,7 @@ internal void Base_Raise_OnDone()
 	{
 		SshNet.Raise_OnExceptionInEvent(this, false, ex);
 	}
-	GC.KeepAlive(temp);
+	GC.KeepAlive(mainObj);
 }
 }//ListHandlerBase
 }//Zennonia.FlowSshNet

@@ -36,10 +36,10 @@ namespace Zennonia.FlowSshNet
 		}
 
 		[SpecialName]
-		protected void raise_OnProgress(object value0, uint value1)
+		protected void raise_OnProgress(object sender, uint taskSpecificStep)
 		{
-			ProgressEventHandler e = m_onProgress;
-			if (e != null) e(value0, value1);
+			ProgressEventHandler handler = m_onProgress;
+			if (handler != null) handler(sender, taskSpecificStep);
 		}
 
 		public event SuccessEventHandler OnSuccess
@@ -57,10 +57,10 @@ namespace Zennonia.FlowSshNet
 		}
 
 		[SpecialName]
-		protected void raise_OnSuccess(object value0)
+		protected void raise_OnSuccess(object sender)
 		{
-			SuccessEventHandler e = m_onSuccess;
-			if (e != null) e(value0);
+			SuccessEventHandler handler = m_onSuccess;
+			if (handler != null) handler(sender);
 		}
 
 		public event ProgressErrorEventHandler OnError
@@ -78,10 +78,10 @@ namespace Zennonia.FlowSshNet
 		}
 
 		[SpecialName]
-		protected void raise_OnError(object value0, uint value1, string value2)
+		protected void raise_OnError(object sender, uint taskSpecificStep, string auxInfo)
 		{
-			ProgressErrorEventHandler e = m_onError;
-			if (e != null) e(value0, value1, value2);
+			ProgressErrorEventHandler handler = m_onError;
+			if (handler != null) handler(sender, taskSpecificStep, auxInfo);
 		}
 
 

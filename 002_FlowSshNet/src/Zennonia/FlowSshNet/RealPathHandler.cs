@@ -7,20 +7,20 @@ public partial class RealPathHandler: RealPathHandlerBase, IDisposable
 {
 public event RealPathEventHandler OnRealPath;
 #pragma warning disable 169
-protected void raise_OnRealPath(object value0, String value1)
+protected void raise_OnRealPath(object sender, String realPath)
 {
 	var handler = OnRealPath;
 	if(handler!=null)
-		handler(value0, value1);
+		handler(sender, realPath);
 }
 #pragma warning restore 169
 public event SftpErrorEventHandler OnError;
 #pragma warning disable 169
-protected void raise_OnError(object value0, SftpErr value1)
+protected void raise_OnError(object sender, SftpErr error)
 {
 	var handler = OnError;
 	if(handler!=null)
-		handler(value0, value1);
+		handler(sender, error);
 }
 #pragma warning restore 169
 unsafe private RealPathHandlerCpp* m_flowSshCpp;

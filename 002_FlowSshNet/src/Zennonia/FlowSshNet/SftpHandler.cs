@@ -7,20 +7,20 @@ public partial class SftpHandler: SftpHandlerBase, IDisposable
 {
 public event SuccessEventHandler OnSuccess;
 #pragma warning disable 169
-protected void raise_OnSuccess(object value0)
+protected void raise_OnSuccess(object sender)
 {
 	var handler = OnSuccess;
 	if(handler!=null)
-		handler(value0);
+		handler(sender);
 }
 #pragma warning restore 169
 public event SftpErrorEventHandler OnError;
 #pragma warning disable 169
-protected void raise_OnError(object value0, SftpErr value1)
+protected void raise_OnError(object sender, SftpErr error)
 {
 	var handler = OnError;
 	if(handler!=null)
-		handler(value0, value1);
+		handler(sender, error);
 }
 #pragma warning restore 169
 unsafe private SftpHandlerCpp* m_flowSshCpp;

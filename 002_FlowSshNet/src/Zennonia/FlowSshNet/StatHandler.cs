@@ -7,20 +7,20 @@ public partial class StatHandler: StatHandlerBase, IDisposable
 {
 public event StatEventHandler OnStat;
 #pragma warning disable 169
-protected void raise_OnStat(object value0, FileAttrs value1)
+protected void raise_OnStat(object sender, FileAttrs fileAttrs)
 {
 	var handler = OnStat;
 	if(handler!=null)
-		handler(value0, value1);
+		handler(sender, fileAttrs);
 }
 #pragma warning restore 169
 public event SftpErrorEventHandler OnError;
 #pragma warning disable 169
-protected void raise_OnError(object value0, SftpErr value1)
+protected void raise_OnError(object sender, SftpErr error)
 {
 	var handler = OnError;
 	if(handler!=null)
-		handler(value0, value1);
+		handler(sender, error);
 }
 #pragma warning restore 169
 unsafe private StatHandlerCpp* m_flowSshCpp;

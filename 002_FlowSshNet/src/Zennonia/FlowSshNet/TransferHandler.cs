@@ -8,11 +8,11 @@ public class TransferHandler: TransferHandlerBase
 {
 public event TransferErrorEventHandler OnError;
 #pragma warning disable 169
-protected void raise_OnError(object value0, TransferErr value1)
+protected void raise_OnError(object sender, TransferErr error)
 {
 	var handler = OnError;
 	if(handler!=null)
-		handler(value0, value1);
+		handler(sender, error);
 }
 #pragma warning restore 169
 bool m_success;
