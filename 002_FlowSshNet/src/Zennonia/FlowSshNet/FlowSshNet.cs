@@ -6,11 +6,6 @@ using System.Runtime.InteropServices;
 
 namespace Zennonia.FlowSshNet
 {
-	using nativeint = IntPtr;
-	#if !NO_UNSAFE
-	using _bvnroot_char_t = System.Char;
-	#endif
-
 	/// <summary>Base FlowSSH client class to be used when advanced control is needed.</summary>
 	public partial class ClientBase : MainBase, IDisposable
 	{
@@ -302,30 +297,26 @@ namespace Zennonia.FlowSshNet
 		{
 			m_serverHostKey = publicKey;
 
-			var pub_DotNet = m_acceptHostKeys_keys;
-			if (pub_DotNet != null)
-			foreach (var key in pub_DotNet)
+			if (m_acceptHostKeys_keys != null)
+			foreach (var key in m_acceptHostKeys_keys)
 			{
 				if (publicKey.IsEqual(key)) return true;
 			}
 
-			var hstFingerBB_DotNet = m_acceptHostKeys_bb;
-			if (hstFingerBB_DotNet != null)
-			foreach (var key in hstFingerBB_DotNet)
+			if (m_acceptHostKeys_bb != null)
+			foreach (var key in m_acceptHostKeys_bb)
 			{
 				if (publicKey.GetBubbleBabble().Equals(key, StringComparison.InvariantCultureIgnoreCase)) return true;
 			}
 
-			var hstFingerMD5_DotNet = m_acceptHostKeys_md5;
-			if (hstFingerMD5_DotNet != null)
-			foreach (var key in hstFingerMD5_DotNet)
+			if (m_acceptHostKeys_md5 != null)
+			foreach (var key in m_acceptHostKeys_md5)
 			{
 				if (publicKey.GetMd5().Equals(key, StringComparison.InvariantCultureIgnoreCase)) return true;
 			}
 
-			var hstFingerSHA256_DotNet = m_acceptHostKeys_sha256;
-			if (hstFingerSHA256_DotNet != null)
-			foreach (var key in hstFingerSHA256_DotNet)
+			if (m_acceptHostKeys_sha256 != null)
+			foreach (var key in m_acceptHostKeys_sha256)
 			{
 				if (publicKey.GetSha256().Equals(key, StringComparison.InvariantCulture)) return true;
 			}

@@ -18,8 +18,8 @@ public String Describe()
 }
 unsafe internal ListErr(FlowSshCpp.ListErr* x)
 {
-	this.ListOp=(ListOp)(UInt32)(*(Int32*)&x->listOp);
-	this.ErrCode=(UInt32)(*(Int32*)&x->errCode);
+	this.ListOp=(ListOp)x->listOp;
+	this.ErrCode=(UInt32)x->errCode;
 	this.ErrMsg=Helper.WStrToNetStr(&x->errMsg);
 }
 }//ListErr

@@ -26,7 +26,7 @@ internal static void S_TryLock(RealPathHandler obj)
 {
 	if(obj==null)
 		throw new ArgumentNullException();
-	((WaitImpl)obj).Start();	// Throws
+	obj.Start();	// Throws
 }
 internal static void S_OnStart(RealPathHandler obj, MainBase mainObj)
 {

@@ -14,7 +14,7 @@ public String Describe()
 }
 unsafe internal SftpErr(FlowSshCpp.SftpErr* x)
 {
-	this.ErrCode=(SftpErrCode)(UInt32)(*(Int32*)&x->errCode);
+	this.ErrCode=(SftpErrCode)x->errCode;
 	this.ErrMsg=Helper.WStrToNetStr(&x->errMsg);
 }
 }//SftpErr

@@ -25,7 +25,7 @@ protected void raise_OnDone(object sender)
 internal static void S_TryLock(SftpHandler obj)
 {
 	if(obj!=null)
-		((WaitImpl)obj).Start();	// Throws
+		obj.Start();	// Throws
 }
 internal static void S_OnStart(SftpHandler obj, MainBase mainObj)
 {

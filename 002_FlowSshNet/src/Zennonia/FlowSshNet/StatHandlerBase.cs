@@ -26,7 +26,7 @@ internal static void S_TryLock(StatHandler obj)
 {
 	if(obj==null)
 		throw new ArgumentNullException();
-	((WaitImpl)obj).Start();	// Throws
+	obj.Start();	// Throws
 }
 internal static void S_OnStart(StatHandler obj, MainBase mainObj)
 {

@@ -25,8 +25,8 @@ public String Describe()
 }
 unsafe internal TransferErr(FlowSshCpp.TransferErr* x)
 {
-	this.TransferOp=(TransferOp)(UInt32)(*(Int32*)&x->transferOp);
-	this.ErrCode=(UInt32)(*(Int32*)&x->errCode);
+	this.TransferOp=(TransferOp)x->transferOp;
+	this.ErrCode=(UInt32)x->errCode;
 	this.ErrMsg=Helper.WStrToNetStr(&x->errMsg);
 }
 }//TransferErr

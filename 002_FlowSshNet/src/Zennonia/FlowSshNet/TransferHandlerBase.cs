@@ -26,7 +26,7 @@ internal static void S_TryLock(TransferHandler obj)
 {
 	if(obj==null)
 		throw new ArgumentNullException();
-	((WaitImpl)obj).Start();	// Throws
+	obj.Start();	// Throws
 }
 internal static void S_OnStart(TransferHandler obj, MainBase mainObj)
 {

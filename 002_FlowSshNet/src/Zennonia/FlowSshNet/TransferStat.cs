@@ -10,11 +10,11 @@ public UInt64 FinalFileSize;
 public Boolean FinalFileSizeValid;
 unsafe internal TransferStat(_FlowSshC_TransferStat* x)
 {
-	this.BytesTransferred=*(UInt64*)&x->BytesTransferred;
-	this.TimeElapsedMs=*(UInt64*)&x->TimeElapsedMs;
-	this.CurrentFileSize=*(UInt64*)&x->CurrentFileSize;
-	this.FinalFileSize=*(UInt64*)&x->FinalFileSize;
-	this.FinalFileSizeValid=*(Byte*)&x->FinalFileSizeValid!=0;
+	this.BytesTransferred=x->BytesTransferred;
+	this.TimeElapsedMs=x->TimeElapsedMs;
+	this.CurrentFileSize=x->CurrentFileSize;
+	this.FinalFileSize=x->FinalFileSize;
+	this.FinalFileSizeValid=x->FinalFileSizeValid!=0;
 }
 }//TransferStat
 }//Zennonia.FlowSshNet
