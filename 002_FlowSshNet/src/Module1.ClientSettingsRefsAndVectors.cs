@@ -53,7 +53,7 @@ internal partial class Module1 {
         FlowSshC_PasswordChange_SetNewPassword(*(_FlowSshC_PasswordChange**)e, password);
     }
     internal static unsafe FlowSshCpp.FileInfo* FileInfo_Assign(FlowSshCpp.FileInfo* e, FlowSshCpp.FileInfo* source) {
-        bew((std.cc*)e, (std.cc*)source);
+        bew((std.wstring*)e, (std.wstring*)source);
         FileAttrs_Assign((FlowSshCpp.FileAttrs*)((byte*)e + 24), (FlowSshCpp.FileAttrs*)((byte*)source + 24));
         return e;
     }
@@ -72,8 +72,8 @@ internal partial class Module1 {
         *(int*)(target + 56) = *(int*)(from + 56);
         *(long*)(target + 64) = *(long*)(from + 64);
         *(int*)(target + 72) = *(int*)(from + 72);
-        bew((std.cc*)(target + 76), (std.cc*)(from + 76));
-        bew((std.cc*)(target + 100), (std.cc*)(from + 100));
+        bew((std.wstring*)(target + 76), (std.wstring*)(from + 76));
+        bew((std.wstring*)(target + 100), (std.wstring*)(from + 100));
         *(long*)(target + 128) = *(long*)(from + 128);
         *(target + 136) = *(from + 136);
         return e;
@@ -259,10 +259,10 @@ internal partial class Module1 {
         return e;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool String_Empty(std.cc* e) {
+    internal static unsafe bool String_Empty(std.wstring* e) {
         return *(int*)((byte*)e + 16) == 0;
     }
-    internal static unsafe uint String_Size(std.cc* e) {
+    internal static unsafe uint String_Size(std.wstring* e) {
         return *(uint*)((byte*)e + 16);
     }
     [SpecialName]
@@ -399,10 +399,10 @@ internal partial class Module1 {
     internal static unsafe std.ev* Allocator_SelectOnCopy(std.ev* e, std.ev* s, std._Nil tag) {
         return s;
     }
-    internal static unsafe uint String_Length(std.cc* e) {
+    internal static unsafe uint String_Length(std.wstring* e) {
         return *(uint*)((byte*)e + 16);
     }
-    internal static unsafe std.cc* String_OperatorAssign(std.cc* e, std.cc* _Right) {
+    internal static unsafe std.wstring* String_OperatorAssign(std.wstring* e, std.wstring* _Right) {
         return ckl(e, _Right, 0u, uint.MaxValue);
     }
     internal static unsafe FlowSshCpp.pu* ErrorHandlerHolder_Construct(FlowSshCpp.pu* e) {
@@ -433,7 +433,7 @@ internal partial class Module1 {
     internal static unsafe std.ez* Allocator_CopyConstruct(std.ez* e, std.ez* _Al) {
         return e;
     }
-    internal static unsafe std.cc* String_Assign(std.cc* e, std.cc* _Right) {
+    internal static unsafe std.wstring* String_Assign(std.wstring* e, std.wstring* _Right) {
         return ckl(e, _Right, 0u, uint.MaxValue);
     }
     internal static unsafe std.eo* FileInfoVectorStorage_Allocator(std.fc* e) {
@@ -479,7 +479,7 @@ internal partial class Module1 {
         *(FlowSshCpp.FileInfo**)s = ((FlowSshCpp.FileInfo**)e)[0];
         return s;
     }
-    internal static unsafe void String_Reserve(std.cc* e, uint _Newcap) {
+    internal static unsafe void String_Reserve(std.wstring* e, uint _Newcap) {
         uint _Size = *(uint*)((byte*)e + 16);
         if (_Size <= _Newcap && *(uint*)((byte*)e + 20) != _Newcap) {
             if (bhn(e, _Newcap, true)) {
@@ -489,7 +489,7 @@ internal partial class Module1 {
             }
         }
     }
-    internal static unsafe std.cc* String_OperatorAssign(std.cc* e, char* _Ptr) {
+    internal static unsafe std.wstring* String_OperatorAssign(std.wstring* e, char* _Ptr) {
         uint length = 0u;
         while (_Ptr[length] != '\0') {
             length++;
@@ -503,7 +503,7 @@ internal partial class Module1 {
     internal static unsafe std.fe* AllocatorTraits_Construct(std.fe* e) {
         return e;
     }
-    internal static unsafe std.cc* String_Assign(std.cc* e, char* _Ptr) {
+    internal static unsafe std.wstring* String_Assign(std.wstring* e, char* _Ptr) {
         uint length = 0u;
         while (_Ptr[length] != '\0') {
             length++;

@@ -223,7 +223,7 @@ return ((std.ev*)e);
 
  [return: MarshalAs(UnmanagedType.U1)]
 
- internal static unsafe bool bhm (std.cc* e, char* _Ptr)
+ internal static unsafe bool bhm (std.wstring* e, char* _Ptr)
 
 {
 
@@ -267,7 +267,7 @@ return false;
 
 }
 
- internal static unsafe void bho (std.cc* e, uint _Newsize)
+ internal static unsafe void bho (std.wstring* e, uint _Newsize)
 
 {
 
@@ -295,7 +295,7 @@ ptr = (char*)e;
 
 }
 
- internal static unsafe std.cc* bev (std.cc* e, char* _Ptr)
+ internal static unsafe std.wstring* bev (std.wstring* e, char* _Ptr)
 
 {
 
@@ -331,7 +331,7 @@ return bev(e, _Ptr, length);
 
 }
 
- internal static unsafe void bhp (std.cc* e, std.cc* _Right)
+ internal static unsafe void bhp (std.wstring* e, std.wstring* _Right)
 
 {
 
@@ -373,7 +373,7 @@ if (e != null)
 
 *(uint*)(((int)e) + 20) = *(uint*)(((int)_Right) + 20);
 
-bhl((std.cc*)_Right, false, 0);
+bhl((std.wstring*)_Right, false, 0);
 
 }
 
@@ -915,7 +915,7 @@ return (std.ed*)e;
 
 }
 
- internal static unsafe uint blb (std.cc* e, uint _Off, uint _Size)
+ internal static unsafe uint blb (std.wstring* e, uint _Off, uint _Size)
 
 {
 
@@ -943,7 +943,7 @@ return num;
 
 }
 
- internal static unsafe uint blc (std.cc* _Al)
+ internal static unsafe uint blc (std.wstring* _Al)
 
 {
 
@@ -1179,7 +1179,7 @@ return _Arg;
 
 }
 
- internal static unsafe std.cc* bmm (std.cc* _Arg)
+ internal static unsafe std.wstring* bmm (std.wstring* _Arg)
 
 {
 

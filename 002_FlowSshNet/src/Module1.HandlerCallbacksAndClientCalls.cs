@@ -481,7 +481,7 @@ partial class Module1
         return @this;
     }
 
-    internal static unsafe std.cc* bew(std.cc* @this, std.cc* _Right)
+    internal static unsafe std.wstring* bew(std.wstring* @this, std.wstring* _Right)
     {
         if (@this != _Right)
         {
@@ -512,7 +512,7 @@ partial class Module1
     {
     }
 
-    internal static unsafe std.ne* bts(std.cc* @this, std.ne* result)
+    internal static unsafe std.ne* bts(std.wstring* @this, std.ne* result)
     {
         char* buffer;
         if (8u <= (uint)(*(int*)((byte*)@this + 20)))
@@ -527,7 +527,7 @@ partial class Module1
         return result;
     }
 
-    internal static unsafe std.ne* btt(std.cc* @this, std.ne* result)
+    internal static unsafe std.ne* btt(std.wstring* @this, std.ne* result)
     {
         char* buffer;
         if (8u <= (uint)(*(int*)((byte*)@this + 20)))
@@ -598,7 +598,7 @@ partial class Module1
         return _Val;
     }
 
-    internal static unsafe std.cc* buk(std.cc* @this, uint _Off, char* _Ptr)
+    internal static unsafe std.wstring* buk(std.wstring* @this, uint _Off, char* _Ptr)
     {
         // Call overloaded constructor with _Ptr and length of that pointer
         uint length;
@@ -684,7 +684,7 @@ partial class Module1
         return _RNext;
     }
 
-    internal static unsafe std.cc* but(std.cc* _Arg)
+    internal static unsafe std.wstring* but(std.wstring* _Arg)
     {
         return _Arg;
     }

@@ -465,7 +465,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void auy(ProgressHandler* e, uint param1, cc* param2)
+	internal unsafe static void auy(ProgressHandler* e, uint param1, wstring* param2)
 	{
 	}
 
@@ -569,7 +569,7 @@ internal partial class Module1
 		FlowSshC_Client_SetPort(*(int*)((byte*)e + 8), port);
 	}
 
-	internal unsafe static void avq(Client* e, cc* param1)
+	internal unsafe static void avq(Client* e, wstring* param1)
 	{
 	}
 
@@ -580,7 +580,7 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static void avs(Client* e, ulong param1, [MarshalAs(UnmanagedType.U1)] bool param2, cc* param3, cc* param4, cc* param5, cc* param6)
+	internal unsafe static void avs(Client* e, ulong param1, [MarshalAs(UnmanagedType.U1)] bool param2, wstring* param3, wstring* param4, wstring* param5, wstring* param6)
 	{
 	}
 
@@ -596,7 +596,7 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static void avv(Client* e, cc* param1)
+	internal unsafe static void avv(Client* e, wstring* param1)
 	{
 	}
 
@@ -615,7 +615,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void avz(Client* e, uint param1, cc* param2)
+	internal unsafe static void avz(Client* e, uint param1, wstring* param2)
 	{
 	}
 
@@ -657,7 +657,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void aws(RealPathHandler* e, cc* param1)
+	internal unsafe static void aws(RealPathHandler* e, wstring* param1)
 	{
 	}
 

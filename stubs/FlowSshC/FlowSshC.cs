@@ -203,7 +203,7 @@ internal static class FlowSshC
 		x.attrs.modifyTime = new DateTimeOffset(file.LastWriteTimeUtc).ToUnixTimeSeconds();
 		fixed (char* name = file.Name)
 		{
-			x.name = new std.cc(name, file.Name.Length);
+			x.name = new std.wstring(name, file.Name.Length);
 			return new Zennonia.FlowSshNet.FileInfo(&x);
 		}
 	}
@@ -213,7 +213,7 @@ internal static class FlowSshC
 		FlowSshCpp.ListErr x = new FlowSshCpp.ListErr { listOp = (int)op, errCode = (int)errCode };
 		fixed (char* text = errMsg)
 		{
-			x.errMsg = new std.cc(text, errMsg.Length);
+			x.errMsg = new std.wstring(text, errMsg.Length);
 			return new ListErr(&x);
 		}
 	}
@@ -223,7 +223,7 @@ internal static class FlowSshC
 		FlowSshCpp.TransferErr x = new FlowSshCpp.TransferErr { transferOp = (int)op, errCode = (int)errCode };
 		fixed (char* text = errMsg)
 		{
-			x.errMsg = new std.cc(text, errMsg.Length);
+			x.errMsg = new std.wstring(text, errMsg.Length);
 			return new TransferErr(&x);
 		}
 	}

@@ -2,7 +2,7 @@
  * Stand-in for the native half of Zennonia.FlowSshNet (the Module1 files, which call the native SSH
  * library and cannot be built here): the native structures that the managed classes read, laid out
  * as their constructors read them, and the Module1 and Helper members that those classes call.
- * A native wide string (std.cc) points at text that the stand-in keeps fixed while a managed
+ * A native wide string (std.wstring) points at text that the stand-in keeps fixed while a managed
  * object is built from it. The SSH work itself is in FlowSshC.cs.
  */
 using System;
@@ -11,12 +11,12 @@ using System.Runtime.InteropServices;
 namespace std
 {
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
-	internal unsafe struct cc
+	internal unsafe struct wstring
 	{
 		internal char* text;
 		internal int length;
 
-		internal cc(char* text, int length)
+		internal wstring(char* text, int length)
 		{
 			this.text = text;
 			this.length = length;
@@ -40,36 +40,36 @@ namespace FlowSshCpp
 		internal int createTimeExt;
 		internal long modifyTime;
 		internal int modifyTimeExt;
-		internal std.cc owner;
-		internal std.cc group;
+		internal std.wstring owner;
+		internal std.wstring group;
 		internal long allocSize;
 		internal byte textHint;
 	}
 
 	internal struct FileInfo
 	{
-		internal std.cc name;
+		internal std.wstring name;
 		internal FileAttrs attrs;
 	}
 
 	internal struct SftpErr
 	{
 		internal int errCode;
-		internal std.cc errMsg;
+		internal std.wstring errMsg;
 	}
 
 	internal struct ListErr
 	{
 		internal int listOp;
 		internal int errCode;
-		internal std.cc errMsg;
+		internal std.wstring errMsg;
 	}
 
 	internal struct TransferErr
 	{
 		internal int transferOp;
 		internal int errCode;
-		internal std.cc errMsg;
+		internal std.wstring errMsg;
 	}
 
 	// Read by offset: the code at 0, the aux info at 4, the description at 28.
@@ -157,7 +157,7 @@ internal partial class Module1
 
 internal static class Helper
 {
-	internal static unsafe string WStrToNetStr(std.cc* s)
+	internal static unsafe string WStrToNetStr(std.wstring* s)
 	{
 		return s->text == null ? "" : new string(s->text, 0, s->length);
 	}

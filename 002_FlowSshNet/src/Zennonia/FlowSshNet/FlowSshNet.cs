@@ -626,9 +626,9 @@ namespace Zennonia.FlowSshNet
 		#if !NO_UNSAFE
 		internal unsafe ExitSignal(FlowSshCpp.ClientSessionChannel.ExitSignal* x)
 		{
-			Name = Helper.WStrToNetStr((std.cc*)x);
+			Name = Helper.WStrToNetStr((std.wstring*)x);
 			CoreDumped = *((byte*)x + 24) != 0;
-			ErrMsg = Helper.WStrToNetStr((std.cc*)((byte*)x + 28));
+			ErrMsg = Helper.WStrToNetStr((std.wstring*)((byte*)x + 28));
 		}
 		#endif
 	}

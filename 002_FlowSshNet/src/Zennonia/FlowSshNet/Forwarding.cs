@@ -116,8 +116,8 @@ namespace Zennonia.FlowSshNet
 		internal unsafe ForwardingErr(FlowSshCpp.ForwardingErr* x)
 		{
 			ErrCode = (ForwardingErrCode) (*((int*) x));
-			AuxInfo = Helper.WStrToNetStr((std.cc*) ((byte*) x + 4));
-			Desc = Helper.WStrToNetStr((std.cc*) ((byte*) x + 28));
+			AuxInfo = Helper.WStrToNetStr((std.wstring*) ((byte*) x + 4));
+			Desc = Helper.WStrToNetStr((std.wstring*) ((byte*) x + 28));
 		}
 	}
 }

@@ -255,7 +255,7 @@ namespace Zennonia.FlowSshNet
 		internal unsafe ForwardingLog(FlowSshCpp.ForwardingLog* x)
 		{
 			EventCode = (uint) *((int*) x + 2);
-			Desc = Helper.WStrToNetStr((std.cc*) ((byte*) x + 12));
+			Desc = Helper.WStrToNetStr((std.wstring*) ((byte*) x + 12));
 		}
 	}
 }
